@@ -1,0 +1,16 @@
+using System.Windows.Forms;
+using PosInterface;
+
+namespace Start
+{
+    class ProductUpdater
+    {
+        private void ChangeRem()
+        {
+
+        }
+        private void ChangePrice()
+        {
+        }
+    }
+}
