@@ -7,7 +7,6 @@ using System.Drawing;
 using System.Data.SqlClient;
 using System.Windows.Forms;
 using Lib.Schema.AccountDoc;
-using Lib.Info;
 
 namespace Start
 {

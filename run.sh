@@ -1,0 +1,67 @@
+#!/usr/bin/env bash
+# ./run.sh test    set up, recreate the test database from db/, build, run the tests under Xvfb
+# ./run.sh start   set up, create the program database from db/ when it is missing, build, start
+set -euo pipefail
+cd "$(dirname "$0")"
+
+setting() { sed -n "s/.*key=\"$1\" value=\"\([^\"]*\)\".*/\1/p" "$2"; }
+as_postgres() { (cd /tmp && PGOPTIONS=--client-min-messages=warning runuser -u postgres -- psql -qtAX -v ON_ERROR_STOP=1 "$@"); }
+
+setup() {
+    local missing=() package
+    for package in mono-devel xvfb xauth libgdiplus fonts-farsiweb postgresql; do
+        dpkg -s "$package" >/dev/null 2>&1 || missing+=("$package")
+    done
+    if [ ${#missing[@]} -gt 0 ]; then
+        apt-get update -qq
+        DEBIAN_FRONTEND=noninteractive apt-get install -y -qq "${missing[@]}" >/dev/null
+    fi
+    pg_ctlcluster $(pg_lsclusters -h | head -1 | awk '{print $1, $2}') start >/dev/null 2>&1 || true
+    export MONO_IOMAP=all
+}
+
+# database CONFIG [recreate]: the role and the database that CONFIG names, built from db/*.sql.
+database() {
+    local db user password script
+    db=$(setting Database "$1"); user=$(setting User "$1"); password=$(setting Password "$1")
+    as_postgres -c "do \$\$ begin if not exists (select from pg_roles where rolname = '$user') then create role \"$user\"; end if; end \$\$"
+    as_postgres -c "alter role \"$user\" login password '$password'"
+    as_postgres -c "alter role \"$user\" set search_path = dbo"
+    if [ "${2:-}" = recreate ]; then as_postgres -c "drop database if exists \"$db\" with (force)"; fi
+    if [ -z "$(as_postgres -c "select 1 from pg_database where datname = '$db'")" ]; then
+        as_postgres -c "create database \"$db\" owner \"$user\""
+        for script in db/*.sql; do
+            PGPASSWORD="$password" psql -qX -v ON_ERROR_STOP=1 -h localhost -U "$user" -d "$db" -f "$script" >/dev/null
+        done
+    fi
+}
+
+case "${1:-}" in
+    test)
+        setup
+        database tests/App.config recreate
+        set +e
+        output=$(xvfb-run -a dotnet test tests/Start.Tests.csproj -nologo 2>&1)
+        status=$?
+        set -e
+        echo "$output"
+        passed=$(echo "$output" | grep -oE 'Passed: +[0-9]+' | tail -1 | grep -oE '[0-9]+' || echo 0)
+        failed=$(echo "$output" | grep -oE 'Failed: +[0-9]+' | tail -1 | grep -oE '[0-9]+' || echo 0)
+        echo "$passed passed, $failed failed"
+        exit $status
+        ;;
+    start)
+        setup
+        database src/App.config
+        dotnet build src/Start.csproj -nologo -v q
+        if [ -n "${DISPLAY:-}" ]; then
+            exec mono src/bin/Debug/net48/Start.exe
+        else
+            exec xvfb-run -a mono src/bin/Debug/net48/Start.exe
+        fi
+        ;;
+    *)
+        echo "usage: $0 test|start" >&2
+        exit 2
+        ;;
+esac

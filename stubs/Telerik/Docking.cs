@@ -1,0 +1,144 @@
+// Stand-in for Telerik UI for WinForms docking (commercial, not available here): RadDock hosts
+// the MDI children of its form as tabs and reports the active one, on plain WinForms.
+using System;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+
+namespace Telerik.WinControls.UI.Docking
+{
+    public class DockWindowEventArgs : EventArgs
+    {
+        public DockWindowEventArgs(DockWindow dockWindow) { DockWindow = dockWindow; }
+        public DockWindow DockWindow { get; private set; }
+    }
+
+    public delegate void DockWindowEventHandler(object sender, DockWindowEventArgs e);
+
+    public class DockWindow : Panel
+    {
+        internal RadDock DockManager;
+
+        public void Close()
+        {
+            if (DockManager != null)
+                DockManager.CloseWindow(this);
+        }
+    }
+
+    public class HostWindow : DockWindow
+    {
+        internal bool ContentClosed;
+
+        public HostWindow(Control content) { Content = content; }
+        public Control Content { get; private set; }
+    }
+
+    public class DocumentWindow : DockWindow { }
+    public class DocumentContainer : Control { }
+    public class DocumentTabStrip : Control { }
+
+    public class RadDock : RadControl
+    {
+        private readonly TabControl tabs = new TabControl { Dock = DockStyle.Fill };
+        private MdiClient watched;
+        private bool autoDetectMdiChildren;
+
+        public RadDock()
+        {
+            Controls.Add(tabs);
+            tabs.SelectedIndexChanged += (s, e) => RaiseActiveWindowChanged();
+        }
+
+        public event DockWindowEventHandler ActiveWindowChanged;
+
+        public DockWindow ActiveWindow
+        {
+            get { return tabs.SelectedTab == null ? null : tabs.SelectedTab.Controls.OfType<DockWindow>().FirstOrDefault(); }
+        }
+
+        /// <summary>While set, each form that becomes an MDI child of this dock's form is taken in as a tab.</summary>
+        public bool AutoDetectMdiChildren
+        {
+            get { return autoDetectMdiChildren; }
+            set
+            {
+                autoDetectMdiChildren = value;
+                var form = FindForm();
+                var client = form == null ? null : form.Controls.OfType<MdiClient>().FirstOrDefault();
+                if (client == null || client == watched)
+                    return;
+                watched = client;
+                client.ControlAdded += (s, e) =>
+                {
+                    var child = e.Control as Form;
+                    if (autoDetectMdiChildren && child != null)
+                        BeginInvoke(new Action(() => Host(child)));
+                };
+            }
+        }
+
+        private void Host(Form form)
+        {
+            if (form.IsDisposed)
+                return;
+            var window = new HostWindow(form) { Dock = DockStyle.Fill, DockManager = this };
+            DetachMdiManager(form);
+            form.MdiParent = null;
+            form.TopLevel = false;
+            form.FormBorderStyle = FormBorderStyle.None;
+            form.Dock = DockStyle.Fill;
+            form.FormClosed += (s, e) => window.ContentClosed = true;
+            form.Disposed += (s, e) => Remove(window);
+            var page = new TabPage(form.Text);
+            window.Controls.Add(form);
+            page.Controls.Add(window);
+            tabs.TabPages.Add(page);
+            form.Show();
+            tabs.SelectedTab = page;
+            RaiseActiveWindowChanged();
+        }
+
+        /// <summary>Mono's MDI manager stays subscribed to a form after it leaves MDI; its handlers go with it here.</summary>
+        private static void DetachMdiManager(Form form)
+        {
+            var field = typeof(Form).GetField("window_manager", BindingFlags.NonPublic | BindingFlags.Instance);
+            var manager = field == null ? null : field.GetValue(form);
+            if (manager == null || manager.GetType().Name != "MdiWindowManager")
+                return;
+            foreach (var name in new[] { "Closed", "TextChanged", "SizeChanged", "LocationChanged", "VisibleChanged" })
+            {
+                var handler = manager.GetType().GetMethod(name == "Closed" ? "FormClosed" : "Form" + name + "Handler", BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance);
+                if (handler != null)
+                    typeof(Form).GetEvent(name).RemoveEventHandler(form, Delegate.CreateDelegate(typeof(EventHandler), manager, handler));
+            }
+        }
+
+        internal void CloseWindow(DockWindow window)
+        {
+            var host = window as HostWindow;
+            if (host != null && !host.ContentClosed && !host.Content.IsDisposed)
+            {
+                ((Form)host.Content).Close();
+                if (!host.ContentClosed)
+                    return;
+            }
+            Remove(window);
+        }
+
+        private void Remove(DockWindow window)
+        {
+            var page = window.Parent as TabPage;
+            if (page == null || page.Parent == null)
+                return;
+            tabs.TabPages.Remove(page);
+            RaiseActiveWindowChanged();
+        }
+
+        private void RaiseActiveWindowChanged()
+        {
+            if (ActiveWindowChanged != null)
+                ActiveWindowChanged(this, new DockWindowEventArgs(ActiveWindow));
+        }
+    }
+}

@@ -1,0 +1,118 @@
+using System;
+using System.Collections.Concurrent;
+using System.Collections.Generic;
+using System.Configuration;
+using System.Linq;
+using System.Reflection;
+using System.Runtime.ExceptionServices;
+using System.Threading;
+using System.Windows.Forms;
+using Npgsql;
+
+[assembly: Xunit.CollectionBehavior(DisableTestParallelization = true)]
+
+namespace Start.Tests
+{
+    /// <summary>Runs test code on one UI thread and answers the modal dialogs it opens.</summary>
+    public static class Ui
+    {
+        private static readonly BlockingCollection<Action> work = new BlockingCollection<Action>();
+
+        static Ui()
+        {
+            var thread = new Thread(() => { foreach (var action in work.GetConsumingEnumerable()) action(); }) { IsBackground = true };
+            thread.SetApartmentState(ApartmentState.STA);
+            thread.Start();
+        }
+
+        public static void Run(Action action)
+        {
+            ExceptionDispatchInfo failure = null;
+            using (var done = new ManualResetEventSlim())
+            {
+                work.Add(() =>
+                {
+                    try { action(); }
+                    catch (Exception e) { failure = ExceptionDispatchInfo.Capture(e); }
+                    finally
+                    {
+                        foreach (var form in Application.OpenForms.Cast<Form>().ToList())
+                            form.Dispose();
+                        done.Set();
+                    }
+                });
+                done.Wait();
+            }
+            failure?.Throw();
+        }
+
+        /// <summary>Runs the action, giving the modal dialogs it opens the answers in turn (then OK); returns their messages.</summary>
+        public static List<string> Answering(Action action, params DialogResult[] answers)
+        {
+            var messages = new List<string>();
+            var answered = new HashSet<Form>();
+            var timer = new System.Windows.Forms.Timer { Interval = 50 };
+            timer.Tick += (s, e) =>
+            {
+                var dialog = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Modal && !answered.Contains(f));
+                if (dialog == null)
+                    return;
+                answered.Add(dialog);
+                var text = dialog.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
+                messages.Add(text != null ? (string)text.GetValue(dialog) : dialog.Text);
+                dialog.DialogResult = messages.Count <= answers.Length ? answers[messages.Count - 1] : DialogResult.OK;
+            };
+            timer.Start();
+            try { action(); }
+            finally { timer.Dispose(); }
+            return messages;
+        }
+
+        public static T Find<T>(Control parent, string name) where T : Control
+        {
+            return (T)parent.Controls.Find(name, true).Single();
+        }
+    }
+
+    /// <summary>The test database that ./run.sh test recreates.</summary>
+    public static class Db
+    {
+        private static string ConnectionString
+        {
+            get
+            {
+                var settings = ConfigurationManager.AppSettings;
+                return new NpgsqlConnectionStringBuilder { Host = settings["Server"], Database = settings["Database"], Username = settings["User"], Password = settings["Password"] }.ConnectionString;
+            }
+        }
+
+        /// <summary>Runs the SQL with @p0, @p1, ... bound to the arguments and returns the first cell.</summary>
+        public static object Scalar(string sql, params object[] args)
+        {
+            using (var connection = new NpgsqlConnection(ConnectionString))
+            using (var command = new NpgsqlCommand(sql, connection))
+            {
+                for (int i = 0; i < args.Length; i++)
+                    command.Parameters.AddWithValue("p" + i, args[i]);
+                connection.Open();
+                return command.ExecuteScalar();
+            }
+        }
+
+        public static int Code(string number, string name)
+        {
+            return (int)Scalar("insert into dbo.tCode (xCode, xName) values (@p0, @p1) returning x_", number, name);
+        }
+
+        public static int Article(int period, int no, string date, int kind = 1)
+        {
+            return (int)Scalar("insert into dbo.tArticle (xPeriod_, xNo, xTempNo, xDate, xArticleKind_, xComments) values (@p0, @p1, @p1, @p2, @p3, @p4) returning x_",
+                period, no, date, kind, "سند " + no);
+        }
+
+        public static int Line(int article, int code, long debit, long credit)
+        {
+            return (int)Scalar("insert into dbo.tArticleDetails (xArticle_, xCode_, xDebit, xCredit) values (@p0, @p1, @p2, @p3) returning x_", article, code, debit, credit);
+        }
+    }
+}
