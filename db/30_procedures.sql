@@ -57,3 +57,51 @@ begin
     update dbo.tCode set xParentCode_ = xCode2_ where xParentCode_ = xCode1_ and x_ <> xCode2_;
     return query select 0;
 end $$;
+
+-- The vouchers of the period dated in the range that are not valid: without lines, or whose lines
+-- don't balance (xDiffer is debit less credit).
+create function dbo.spArticleListNotValid(xPeriod_ int, xDate1 varchar, xDate2 varchar)
+    returns table (x_ int, xNo int, xTempNo int, xDate char(10), xArticleKind_Name varchar, xComments varchar,
+        xArticleState int, xDebit bigint, xCredit bigint, xDiffer bigint)
+    language sql stable as $$
+    select a.x_, a.xNo, a.xTempNo, a.xDate, k.xArticleKind_Name, a.xComments, a.xArticleState,
+        coalesce(sum(d.xDebit), 0)::bigint, coalesce(sum(d.xCredit), 0)::bigint, coalesce(sum(d.xDebit) - sum(d.xCredit), 0)::bigint
+    from dbo.tArticle a
+        join dbo.tArticleKind k on k.x_ = a.xArticleKind_
+        left join dbo.tArticleDetails d on d.xArticle_ = a.x_
+    where a.xPeriod_ = spArticleListNotValid.xPeriod_ and a.xDate between xDate1 and xDate2
+    group by a.x_, k.xArticleKind_Name
+    having count(d.x_) = 0 or sum(d.xDebit) <> sum(d.xCredit)
+    order by a.xDate, a.xNo
+$$;
+
+-- Balances the automatic vouchers of the period dated in the range whose lines don't balance:
+-- each gets one more line, on the code of its last line, for the difference.
+create function dbo.spArticleListNotValid_Repair(xPeriod_ int, xDate1 varchar, xDate2 varchar) returns void language sql as $$
+    insert into dbo.tArticleDetails (xArticle_, xCode_, xDebit, xCredit, xComments)
+    select a.x_, (select l.xCode_ from dbo.tArticleDetails l where l.xArticle_ = a.x_ order by l.x_ desc limit 1),
+        greatest(sum(d.xCredit) - sum(d.xDebit), 0), greatest(sum(d.xDebit) - sum(d.xCredit), 0), 'اصلاح خودکار'
+    from dbo.tArticle a
+        join dbo.tArticleKind k on k.x_ = a.xArticleKind_ and k.xIsAuto
+        join dbo.tArticleDetails d on d.xArticle_ = a.x_
+    where a.xPeriod_ = spArticleListNotValid_Repair.xPeriod_ and a.xDate between xDate1 and xDate2
+    group by a.x_
+    having sum(d.xDebit) <> sum(d.xCredit)
+$$;
+
+create function dbo.spArticle_Select(xArticle_ int)
+    returns table (x_ int, xNo int, xTempNo int, xDate char(10), xArticleKind_Name varchar, xComments varchar)
+    language sql stable as $$
+    select a.x_, a.xNo, a.xTempNo, a.xDate, k.xArticleKind_Name, a.xComments
+    from dbo.tArticle a join dbo.tArticleKind k on k.x_ = a.xArticleKind_
+    where a.x_ = spArticle_Select.xArticle_
+$$;
+
+create function dbo.spArticleDetails_Select(xArticle_ int)
+    returns table (xCode varchar, xName varchar, xDebit bigint, xCredit bigint, xComments varchar)
+    language sql stable as $$
+    select c.xCode, c.xName, d.xDebit, d.xCredit, d.xComments
+    from dbo.tArticleDetails d join dbo.tCode c on c.x_ = d.xCode_
+    where d.xArticle_ = spArticleDetails_Select.xArticle_
+    order by d.x_
+$$;

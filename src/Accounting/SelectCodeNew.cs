@@ -14,6 +14,7 @@ namespace Accounting
         };
         private readonly DataView codes;
         private string filter;
+        private int selectedIndex = -1;
         private object parentCode;
 
         public SelectCodeNew()
@@ -55,10 +56,11 @@ namespace Accounting
             set { combo.Enabled = !value; }
         }
 
+        /// <summary>The chosen row; the designer's value (-1: none) holds until the list is bound on Load.</summary>
         public int SelectedIndex
         {
             get { return combo.SelectedIndex; }
-            set { combo.SelectedIndex = value; }
+            set { combo.SelectedIndex = selectedIndex = value; }
         }
 
         public object SelectedValue
@@ -71,6 +73,12 @@ namespace Accounting
                 else
                     combo.SelectedValue = value;
             }
+        }
+
+        protected override void OnLoad(System.EventArgs e)
+        {
+            base.OnLoad(e);
+            combo.SelectedIndex = selectedIndex;
         }
 
         private void ApplyFilter()

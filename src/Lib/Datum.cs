@@ -69,6 +69,17 @@ namespace Lib.Datum
             table.Clear();
             adapter.Fill(table);
         }
+
+        /// <summary>Saves the table's changes (only its rows that match the filter, when one is given) through the adapter.</summary>
+        public static void Update(SqlDataAdapter adapter, DataSet dataSet, DataTable table, string filter = null)
+        {
+            foreach (var command in new[] { adapter.InsertCommand, adapter.UpdateCommand, adapter.DeleteCommand }.Where(c => c != null))
+                command.Connection.ConnectionString = Organ.GetConnectionStr();
+            if (filter == null)
+                adapter.Update(table);
+            else
+                adapter.Update(table.Select(filter));
+        }
     }
 }
 

@@ -1,10 +1,15 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.Windows.Forms;
+using Lib.Datum;
 
 namespace Lib
 {
-    /// <summary>The base of the program's forms: right to left, and Enter moves on through ControlArray.</summary>
+    /// <summary>
+    /// The base of the program's forms: right to left, Enter moves on through ControlArray, and the
+    /// tables in pdats are filled on Load and by FillAction, and saved by UpdateAction.
+    /// </summary>
     public class frmBase : Form
     {
         public frmBase()
@@ -12,6 +17,10 @@ namespace Lib
             RightToLeft = RightToLeft.Yes;
             StartPosition = FormStartPosition.CenterScreen;
         }
+
+        public vshNavigator Navigator { get; set; }
+        public List<Organ> pdats { get; } = new List<Organ>();
+        public Components.vshShowButton ShowButton { get; set; }
 
         /// <summary>The form's input controls in the order that Enter walks them.</summary>
         public List<Control> ControlArray { get; set; } = new List<Control>();
@@ -25,9 +34,26 @@ namespace Lib
                 ControlArray[0].Select();
         }
 
+        /// <summary>Fills the form's tables again.</summary>
+        public virtual bool FillAction()
+        {
+            foreach (var organ in pdats)
+                Transmit.Fill(organ.Adapter, organ.Table);
+            return true;
+        }
+
+        /// <summary>Saves the changes of the form's tables that are not read-only.</summary>
+        public virtual bool UpdateAction()
+        {
+            foreach (var organ in pdats.Where(o => !o.ReadOnly))
+                Transmit.Update(organ.Adapter, organ.DataSet, organ.Table);
+            return true;
+        }
+
         protected override void OnLoad(EventArgs e)
         {
             MaximizeBox &= AllowMaximize;
+            FillAction();
             base.OnLoad(e);
         }
 

@@ -1,0 +1,83 @@
+using System.Drawing;
+using System.Windows.Forms;
+
+namespace Components.CMP
+{
+    public enum CellKeyPress { None, CalClick }
+}
+
+namespace Components
+{
+    /// <summary>The program's button, with its own colours.</summary>
+    public class vshRadButton : Telerik.WinControls.UI.RadButton
+    {
+        public Color BackColorCustom { get { return BackColor; } set { BackColor = value; } }
+        public Color ForeColorCustom { get { return ForeColor; } set { ForeColor = value; } }
+        public Color BorderColorCustom { get; set; } = SystemColors.ControlDark;
+        public string buttomText { get; set; }
+        public bool NotChangeBakColorOnFocus { get; set; }
+        public bool NotChangeBakColorOnLeave { get; set; }
+
+        protected override void OnPaint(PaintEventArgs e)
+        {
+            base.OnPaint(e);
+            ControlPaint.DrawBorder(e.Graphics, ClientRectangle, BorderColorCustom, ButtonBorderStyle.Solid);
+        }
+    }
+
+    /// <summary>The "show" button of a report form.</summary>
+    public class vshShowButton : vshRadButton { }
+
+    /// <summary>A grid whose Enter key raises OnKeyEnterPress (when handled) instead of moving to the next row.</summary>
+    public class vshDataGridView : DataGridView
+    {
+        public bool AutoNavigateToNextControlOnLastRow { get; set; }
+        public bool AutoSizeHeight { get; set; }
+        public bool DeSelectAfterLostFocus { get; set; }
+        public Control NextControl { get; set; }
+        public Control PerControl { get; set; }
+        public event KeyPressEventHandler OnKeyEnterPress;
+
+        protected override bool ProcessDialogKey(Keys keyData)
+        {
+            return keyData == Keys.Enter && RaiseKeyEnterPress() || base.ProcessDialogKey(keyData);
+        }
+
+        protected override bool ProcessDataGridViewKey(KeyEventArgs e)
+        {
+            return e.KeyData == Keys.Enter && RaiseKeyEnterPress() || base.ProcessDataGridViewKey(e);
+        }
+
+        private bool RaiseKeyEnterPress()
+        {
+            if (OnKeyEnterPress == null)
+                return false;
+            EndEdit();
+            OnKeyEnterPress(this, new KeyPressEventArgs('\r'));
+            return true;
+        }
+    }
+
+    public class vshDataGridViewTextBoxColumn : DataGridViewTextBoxColumn
+    {
+        public CMP.CellKeyPress CellKeyPress { get; set; }
+    }
+
+    /// <summary>A money column: whole rials with thousands separators, aligned for numbers.</summary>
+    public class MslDataGridViewPriceTextBoxColumn : vshDataGridViewTextBoxColumn
+    {
+        public MslDataGridViewPriceTextBoxColumn()
+        {
+            DefaultCellStyle.Format = "#,0";
+            DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleLeft;
+        }
+
+        public bool UseStarCaracter { get; set; }
+    }
+
+    /// <summary>A Persian date box; Date is its text, yyyy/MM/dd.</summary>
+    public class vshDateTextbox : TextBox
+    {
+        public string Date { get { return Text; } set { Text = value; } }
+    }
+}

@@ -1,0 +1,83 @@
+using System;
+using System.ComponentModel;
+using System.Drawing;
+using System.Reflection;
+using System.Windows.Forms;
+using Components;
+
+namespace Lib
+{
+    /// <summary>Grid and column set-up shared by the forms.</summary>
+    public static class GUI
+    {
+        public static int W050 { get { return 50; } }
+        public static int W090 { get { return 90; } }
+        public static int W100 { get { return 100; } }
+        public static int W150 { get { return 150; } }
+
+        public static void SetCustomizeColumn(vshDataGridViewTextBoxColumn column, bool readOnly, string headerText, int width)
+        {
+            column.ReadOnly = readOnly;
+            column.HeaderText = headerText;
+            column.Width = width;
+        }
+
+        public static void SetDateColumn(vshDataGridViewTextBoxColumn column, bool readOnly)
+        {
+            SetCustomizeColumn(column, readOnly, "تاریخ", W090);
+            column.DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleCenter;
+        }
+
+        public static void SetPriceColumn(MslDataGridViewPriceTextBoxColumn column, bool readOnly, string headerText, int width)
+        {
+            SetCustomizeColumn(column, readOnly, headerText, width);
+        }
+
+        public static void SetDataGridView(vshDataGridView grid, bool readOnly, Color alternatingBackColor)
+        {
+            grid.ReadOnly = readOnly;
+            grid.SelectionMode = DataGridViewSelectionMode.FullRowSelect;
+            grid.AlternatingRowsDefaultCellStyle.BackColor = alternatingBackColor;
+        }
+    }
+
+    public static class T
+    {
+        /// <summary>Sets the timeout of every command of a generated TableAdapter.</summary>
+        public static void TableAdapterCommandTimeout(Component tableAdapter, int seconds)
+        {
+            var flags = BindingFlags.NonPublic | BindingFlags.Instance;
+            var commands = tableAdapter.GetType().GetProperty("CommandCollection", flags).GetValue(tableAdapter, null) as System.Data.IDbCommand[];
+            foreach (var command in commands)
+                command.CommandTimeout = seconds;
+        }
+    }
+
+    public static class ShowForms
+    {
+        public static void ShowArticle(int x_)
+        {
+            new Accounting.frmWriting(x_).Show();
+        }
+
+        /// <summary>Runs the work on this thread while a small window shows the caption.</summary>
+        public static void ShowFrmLoading(Delegate work, object[] args, string caption)
+        {
+            using (var wait = new Form { Name = "WaitForm", Text = caption, FormBorderStyle = FormBorderStyle.FixedToolWindow, ControlBox = false,
+                StartPosition = FormStartPosition.CenterScreen, Size = new Size(300, 80), RightToLeft = RightToLeft.Yes })
+            {
+                wait.Controls.Add(new Label { Text = caption, Dock = DockStyle.Fill, TextAlign = ContentAlignment.MiddleCenter });
+                wait.Show();
+                wait.Refresh();
+                try
+                {
+                    work.DynamicInvoke(args);
+                }
+                catch (TargetInvocationException e)
+                {
+                    System.Runtime.ExceptionServices.ExceptionDispatchInfo.Capture(e.InnerException).Throw();
+                }
+            }
+        }
+    }
+}
