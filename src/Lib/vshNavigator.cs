@@ -9,9 +9,9 @@ using Lib.Datum;
 namespace Lib
 {
     /// <summary>
-    /// A form's navigation strip over Bindingsrc: the Show* properties choose its buttons (move,
-    /// count, edit, save, refresh, print, view). Edit turns Editable on and off; Save is usable only
-    /// while Editable, and saves through the form's UpdateAction after BeforeSave.
+    /// A form's navigation strip over Bindingsrc: the Show* properties show its buttons (move, count,
+    /// edit, save, refresh, print; view is always there) and the Enable* properties enable them. Edit
+    /// turns Editable on and off; Save saves through the form's UpdateAction after BeforeSave.
     /// </summary>
     public class vshNavigator : BindingNavigator
     {
@@ -122,7 +122,6 @@ namespace Lib
                 if (e.Cancel)
                     return;
                 editable = value;
-                RefreshItemsCore();
                 AfterEditableChange?.Invoke(this, EventArgs.Empty);
             }
         }
@@ -168,16 +167,16 @@ namespace Lib
             if (btnView == null)
                 return;
             int count = Bindingsrc == null ? 0 : Bindingsrc.Count;
-            foreach (var button in new[] { btnFirst, btnPrevious, btnNext, btnLast })
-                button.Visible = ShowNavigationButtons;
             lblCount.Visible = ShowCount;
             lblCount.Text = RecordFarsi + " " + (count == 0 ? 0 : Position + 1) + CountItemFormat + count;
-            btnEdit.Visible = ShowEdit;
-            btnSave.Visible = ShowSave;
-            btnSave.Enabled = editable;
-            btnRefresh.Visible = ShowRefresh;
-            btnPrint.Visible = ShowPrint;
-            btnView.Visible = EnableOnView;
+            foreach (var (button, show, enable) in new[] {
+                (btnFirst, ShowNavigationButtons, EnableFirst), (btnPrevious, ShowNavigationButtons, EnablePrevious),
+                (btnNext, ShowNavigationButtons, EnableNext), (btnLast, ShowNavigationButtons, EnableLast), (btnEdit, ShowEdit, EnableEdit),
+                (btnSave, ShowSave, EnableSave), (btnRefresh, ShowRefresh, EnableRefresh), (btnPrint, ShowPrint, EnablePrint), (btnView, true, EnableOnView) })
+            {
+                button.Visible = show;
+                button.Enabled = enable;
+            }
         }
     }
 
