@@ -22,7 +22,6 @@ namespace Lib
 
         private readonly ToolStripButton btnFirst, btnPrevious, btnNext, btnLast, btnEdit, btnSave, btnRefresh, btnPrint, btnView;
         private readonly ToolStripLabel lblCount = new ToolStripLabel();
-        private BindingSource bindingsrc;
         private bool editable;
 
         public vshNavigator()
@@ -93,8 +92,8 @@ namespace Lib
 
         public BindingSource Bindingsrc
         {
-            get { return bindingsrc; }
-            set { bindingsrc = value; BindingSource = value; }
+            get { return BindingSource; }
+            set { BindingSource = value; }
         }
 
         /// <summary>The column of the current row, or DBNull when there is none.</summary>
