@@ -7,6 +7,17 @@ cd "$(dirname "$0")"
 setting() { sed -n "s/.*key=\"$1\" value=\"\([^\"]*\)\".*/\1/p" "$2"; }
 as_postgres() { (cd /tmp && PGOPTIONS=--client-min-messages=warning runuser -u postgres -- psql -qtAX -v ON_ERROR_STOP=1 "$@"); }
 
+# start_postgres: starts the first cluster, showing why when it can't; fails unless it answers.
+start_postgres() {
+    local cluster out
+    cluster=$(pg_lsclusters -h | head -1 | awk '{print $1, $2}')
+    [ -n "$cluster" ] || return 1
+    install -d -o postgres -g postgres -m 2775 /var/run/postgresql
+    out=$(pg_ctlcluster $cluster start 2>&1) || case "$out" in *"already running"*) ;; *) echo "$out" >&2; return 1 ;; esac
+    for _ in $(seq 30); do pg_isready -q && return 0; sleep 1; done
+    return 1
+}
+
 setup() {
     local missing=() package
     for package in mono-devel xvfb xauth libgdiplus fonts-farsiweb postgresql; do
@@ -16,7 +27,13 @@ setup() {
         apt-get update -qq
         DEBIAN_FRONTEND=noninteractive apt-get install -y -qq "${missing[@]}" >/dev/null
     fi
-    pg_ctlcluster $(pg_lsclusters -h | head -1 | awk '{print $1, $2}') start >/dev/null 2>&1 || true
+    if ! start_postgres; then
+        echo "PostgreSQL did not start; its cluster is made anew" >&2
+        set -- $(pg_lsclusters -h | head -1)
+        [ -z "${1:-}" ] || pg_dropcluster --stop "$1" "$2" 2>/dev/null || rm -rf "/etc/postgresql/$1/$2" "$6"
+        pg_createcluster "$(ls /usr/lib/postgresql | sort -n | tail -1)" main >/dev/null
+        start_postgres
+    fi
     export MONO_IOMAP=all
 }
 
