@@ -120,5 +120,33 @@ namespace Start.Tests
         {
             return (int)Scalar("insert into dbo.tArticleDetails (xArticle_, xCode_, xDebit, xCredit) values (@p0, @p1, @p2, @p3) returning x_", article, code, debit, credit);
         }
+
+        public static int Depot(string name)
+        {
+            return (int)Scalar("insert into dbo.tDepot (xDepot_Name) values (@p0) returning x_", name);
+        }
+
+        public static int Matter(string code, string name, int? header = null)
+        {
+            return (int)Scalar("insert into dbo.tMatter (xMatterCode, xMatterName, xParent_) values (@p0, @p1, @p2) returning x_", code, name, (object)header ?? DBNull.Value);
+        }
+
+        /// <summary>An invoice of the type (1 purchase, 2 sale, 3 purchase return, 4 sale return) on the account code.</summary>
+        public static int Factor(int period, int type, int no, string date, int? code = null, long sum = 0)
+        {
+            return (int)Scalar("insert into dbo.tFactor (xPeriod_, xFactorType_, xNo, xDate, xCode_, xSum) values (@p0, @p1, @p2, @p3, @p4, @p5) returning x_",
+                period, type, no, date, (object)code ?? DBNull.Value, sum);
+        }
+
+        public static int FactorLine(int factor, int matter, int depot, decimal amount, long price)
+        {
+            return (int)Scalar("insert into dbo.tFactorDetails (xFactor_, xMatter_, xDepot_, xAmount, xPrice, xPriceSum) values (@p0, @p1, @p2, @p3, @p4, @p5) returning x_",
+                factor, matter, depot, amount, price, (long)(amount * price));
+        }
+
+        public static int Person(int kind, int no, string name)
+        {
+            return (int)Scalar("insert into dbo.tPerson (xPersonKind_, xNo, xPersonName) values (@p0, @p1, @p2) returning x_", kind, no, name);
+        }
     }
 }

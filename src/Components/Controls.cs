@@ -1,3 +1,5 @@
+using System;
+using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 
@@ -79,5 +81,30 @@ namespace Components
     public class vshDateTextbox : TextBox
     {
         public string Date { get { return Text; } set { Text = value; } }
+    }
+
+    /// <summary>The program's combo: read-only disables it, and with AutoDropDown the list opens when it is entered.</summary>
+    public class vshComboBoxPro : ComboBox
+    {
+        public vshComboBoxPro() { }
+        public vshComboBoxPro(IContainer container) { container.Add(this); }
+
+        public bool AutoDropDown { get; set; }
+        public bool InFiltering { get; set; }
+        public bool WithEmptyRow { get; set; }
+        public bool WithItemsShortCut { get; set; }
+
+        public bool ReadOnly
+        {
+            get { return !Enabled; }
+            set { Enabled = !value; }
+        }
+
+        protected override void OnEnter(EventArgs e)
+        {
+            base.OnEnter(e);
+            if (AutoDropDown && Items.Count > 0)
+                DroppedDown = true;
+        }
     }
 }

@@ -8,9 +8,22 @@ namespace Lib
         /// <summary>Runs the command on the program's database and returns its first result set.</summary>
         public static DataTable GetTableData(string commandText, CommandType commandType)
         {
+            return GetTableData(new SqlCommand(commandText) { CommandType = commandType });
+        }
+
+        /// <summary>Runs the stored procedure with these parameters and returns its first result set.</summary>
+        public static DataTable GetTableData(string procedure, params SqlParameter[] parameters)
+        {
+            var command = new SqlCommand(procedure) { CommandType = CommandType.StoredProcedure };
+            command.Parameters.AddRange(parameters);
+            return GetTableData(command);
+        }
+
+        private static DataTable GetTableData(SqlCommand command)
+        {
             var table = new DataTable();
-            using (var connection = new SqlConnection(Datum.Organ.GetConnectionStr()))
-            using (var adapter = new SqlDataAdapter(new SqlCommand(commandText, connection) { CommandType = commandType }))
+            using (command.Connection = new SqlConnection(Datum.Organ.GetConnectionStr()))
+            using (var adapter = new SqlDataAdapter(command))
                 adapter.Fill(table);
             return table;
         }

@@ -1,5 +1,6 @@
 using System;
 using System.ComponentModel;
+using System.Linq;
 using System.Drawing;
 using System.Reflection;
 using System.Windows.Forms;
@@ -20,6 +21,14 @@ namespace Lib
             column.ReadOnly = readOnly;
             column.HeaderText = headerText;
             column.Width = width;
+        }
+
+        /// <summary>A quantity column: up to three decimals, with thousands separators.</summary>
+        public static void SetAmountColumn(vshDataGridViewTextBoxColumn column, bool readOnly, string headerText, int width)
+        {
+            SetCustomizeColumn(column, readOnly, headerText, width);
+            column.DefaultCellStyle.Format = "#,0.###";
+            column.DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleLeft;
         }
 
         public static void SetDateColumn(vshDataGridViewTextBoxColumn column, bool readOnly)
@@ -55,9 +64,42 @@ namespace Lib
 
     public static class ShowForms
     {
+        /// <summary>The key of the record that the next form opens on; ReSet clears it.</summary>
+        public static string xKey_ { get; set; }
+
+        public static void ReSet()
+        {
+            xKey_ = null;
+        }
+
         public static void ShowArticle(int x_)
         {
             new Accounting.frmWriting(x_).Show();
+        }
+
+        /// <summary>Opens the invoice; mode -2 shows it as it was saved.</summary>
+        public static void Showfactor(int x_, int mode)
+        {
+            new Accounting.frmFactor(x_).Show();
+        }
+
+        /// <summary>Creates the program's form of that class name with these constructor arguments, or null when there is none.</summary>
+        public static Form GetForm(string formName, object[] args)
+        {
+            return GetForm<Form>(formName, null, args);
+        }
+
+        /// <summary>Creates the program's form (or AutoForm) of that class name; a caption, when given, becomes its title.</summary>
+        public static TResult GetForm<TResult>(string formName, string caption, object[] args) where TResult : class
+        {
+            var type = typeof(ShowForms).Assembly.GetTypes().FirstOrDefault(t => t.Name == formName && !t.IsAbstract);
+            if (type == null)
+                return null;
+            var created = Activator.CreateInstance(type, args ?? new object[0]);
+            var form = created as Form;
+            if (form != null && caption != null)
+                form.Text = caption;
+            return created as TResult;
         }
 
         /// <summary>Runs the work on this thread while a small window shows the caption.</summary>

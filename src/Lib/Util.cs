@@ -1,13 +1,22 @@
 namespace Lib
 {
-    /// <summary>The session: the current period and the user's date range.</summary>
+    /// <summary>The session: the user, the current period and its dates, and today's Persian date.</summary>
     public static class Util
     {
         public static int xCurPeriod_ { get; set; } = 1;
+        public static string xCurPeriodStartDate { get; set; }
+        public static string xCurPeriodEndDate { get; set; }
+        public static bool xIsClosedPeriod { get; set; }
         public static string xUserStartDate { get; set; }
         public static string xUserEndDate { get; set; }
 
         /// <summary>The user's end date, as the forms read it.</summary>
         public static string xUserLastDate { get { return xUserEndDate; } }
+
+        /// <summary>Today's Persian date, yyyy/MM/dd.</summary>
+        public static string xCurDate { get; set; }
+        public static int xCurUser_ { get; set; }
+        public static string xCurUser_Farsi { get; set; }
+        public static string xCurUserRole { get; set; }
     }
 }

@@ -10,8 +10,10 @@ namespace Lib
 {
     /// <summary>
     /// A form's navigation strip over Bindingsrc: the Show* properties show its buttons (move, count,
-    /// edit, save, refresh, print; view is always there) and the Enable* properties enable them. Edit
-    /// turns Editable on and off; Save saves through the form's UpdateAction after BeforeSave.
+    /// edit, save, refresh, print; view is always there) and the Enable* properties enable them. The
+    /// move buttons follow the position, edit is on while there are rows and the user may use the
+    /// form, and save while editing. Edit turns Editable on and off; Save saves through the form's
+    /// UpdateAction after BeforeSave.
     /// </summary>
     public class vshNavigator : BindingNavigator
     {
@@ -121,6 +123,7 @@ namespace Lib
                 if (e.Cancel)
                     return;
                 editable = value;
+                RefreshItemsCore();
                 AfterEditableChange?.Invoke(this, EventArgs.Empty);
             }
         }
@@ -166,6 +169,11 @@ namespace Lib
             if (btnView == null)
                 return;
             int count = Bindingsrc == null ? 0 : Bindingsrc.Count;
+            var form = FindForm();
+            EnableFirst = EnablePrevious = count > 0 && Position > 0;
+            EnableNext = EnableLast = Position < count - 1;
+            EnableEdit = count > 0 && form != null && Accounting.Permission.GetPermission(form.Name);
+            EnableSave = Editable;
             lblCount.Visible = ShowCount;
             lblCount.Text = RecordFarsi + " " + (count == 0 ? 0 : Position + 1) + CountItemFormat + count;
             foreach (var (button, show, enable) in new[] {
