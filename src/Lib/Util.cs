@@ -18,5 +18,8 @@ namespace Lib
         public static int xCurUser_ { get; set; }
         public static string xCurUser_Farsi { get; set; }
         public static string xCurUserRole { get; set; }
+
+        /// <summary>Shows the day's sales and payments in the main window; forms that save an invoice call it.</summary>
+        public static System.Action ShowDailySalePrice { get; set; } = () => { };
     }
 }
