@@ -40,6 +40,11 @@ namespace Components
         public Control PerControl { get; set; }
         public event KeyPressEventHandler OnKeyEnterPress;
 
+        public void DeSelect()
+        {
+            ClearSelection();
+        }
+
         protected override bool ProcessDialogKey(Keys keyData)
         {
             return keyData == Keys.Enter && RaiseKeyEnterPress() || base.ProcessDialogKey(keyData);

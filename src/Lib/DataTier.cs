@@ -19,6 +19,22 @@ namespace Lib
             return GetTableData(command);
         }
 
+        /// <summary>Runs the text on that database with that timeout in seconds; returns its first result set, or an empty table when it fails.</summary>
+        public static DataTable GetTableDataWithoutError(string commandText, string connectionString, int timeout)
+        {
+            var table = new DataTable();
+            try
+            {
+                using (var connection = new SqlConnection(connectionString))
+                using (var adapter = new SqlDataAdapter(new SqlCommand(commandText, connection) { CommandTimeout = timeout }))
+                    adapter.Fill(table);
+            }
+            catch (System.Data.Common.DbException)
+            {
+            }
+            return table;
+        }
+
         private static DataTable GetTableData(SqlCommand command)
         {
             var table = new DataTable();

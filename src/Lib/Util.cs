@@ -21,5 +21,11 @@ namespace Lib
 
         /// <summary>Shows the day's sales and payments in the main window; forms that save an invoice call it.</summary>
         public static System.Action ShowDailySalePrice { get; set; } = () => { };
+
+        /// <summary>The combo's selected value as text, "0" when nothing is selected.</summary>
+        public static string ComboNotZero(System.Windows.Forms.ComboBox combo)
+        {
+            return combo.SelectedValue == null ? "0" : combo.SelectedValue.ToString();
+        }
     }
 }

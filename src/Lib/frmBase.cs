@@ -42,6 +42,14 @@ namespace Lib
             return true;
         }
 
+        /// <summary>Runs a fill of a form's tables (from a form or the main window) under the wait cursor.</summary>
+        public static void FillAnyWhere(Action action)
+        {
+            Cursor.Current = Cursors.WaitCursor;
+            try { action(); }
+            finally { Cursor.Current = Cursors.Default; }
+        }
+
         /// <summary>Saves the changes of the form's tables that are not read-only.</summary>
         public virtual bool UpdateAction()
         {

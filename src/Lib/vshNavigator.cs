@@ -80,6 +80,7 @@ namespace Lib
         public object CheckDeleteLastArticle { get; set; }
         public string ExportFilePath { get; set; }
         public DataGridView ExportGridView { get; set; }
+        public DataSet ds { get; set; }
         public ExportKind ExportKindFormat { get; set; }
         public object ExportRadGridView { get; set; }
         public DataGridView GridView { get; set; }
