@@ -40,6 +40,19 @@ namespace Components
         public Control PerControl { get; set; }
         public event KeyPressEventHandler OnKeyEnterPress;
 
+        /// <summary>Raised by the + key.</summary>
+        public event KeyPressEventHandler OnKeyPlusPress;
+
+        protected override void OnKeyPress(KeyPressEventArgs e)
+        {
+            if (e.KeyChar == '+' && OnKeyPlusPress != null)
+            {
+                OnKeyPlusPress(this, e);
+                e.Handled = true;
+            }
+            base.OnKeyPress(e);
+        }
+
         protected override bool ProcessDialogKey(Keys keyData)
         {
             return keyData == Keys.Enter && RaiseKeyEnterPress() || base.ProcessDialogKey(keyData);
@@ -76,6 +89,9 @@ namespace Components
 
         public bool UseStarCaracter { get; set; }
     }
+
+    /// <summary>The money column under its other name.</summary>
+    public class vshDataGridViewPriceTextBoxColumn : MslDataGridViewPriceTextBoxColumn { }
 
     /// <summary>A Persian date box; Date is its text, yyyy/MM/dd.</summary>
     public class vshDateTextbox : TextBox

@@ -16,6 +16,12 @@ namespace Lib
         public static int W100 { get { return 100; } }
         public static int W150 { get { return 150; } }
 
+        /// <summary>The width of a column for numbers of that many digits, with room for thousands separators when asked.</summary>
+        public static int SZ(int digits, bool withSeparators)
+        {
+            return 20 + digits * 9 + (withSeparators ? (digits - 1) / 3 * 4 : 0);
+        }
+
         public static void SetCustomizeColumn(vshDataGridViewTextBoxColumn column, bool readOnly, string headerText, int width)
         {
             column.ReadOnly = readOnly;

@@ -28,6 +28,13 @@ namespace Lib
         public bool ShowStatusBar { get; set; } = true;
         public Info.EditionMode ShowEditionMode { get; set; }
 
+        /// <summary>Passed on to the ledgers that the form opens; no form sets it.</summary>
+        public bool UseTmpCRD { get; protected set; }
+
+        /// <summary>Set by the designers; nothing in this build reads them.</summary>
+        public bool CheckSecurity { get; set; }
+        public bool AllowSetStyle { get; set; }
+
         public void FocusToFirstControl()
         {
             if (ControlArray.Count > 0)

@@ -49,5 +49,16 @@ namespace Start
             try { return command.ExecuteNonQuery(); }
             finally { command.Connection.Close(); }
         }
+
+        /// <summary>Fills the table (emptied first when ClearBeforeFill) from query number <paramref name="query"/> with these parameter values.</summary>
+        protected int Fill(int query, DataTable table, params object[] values)
+        {
+            var command = CommandCollection[query];
+            for (int i = 0; i < values.Length; i++)
+                command.Parameters[i].Value = values[i] ?? System.DBNull.Value;
+            if (ClearBeforeFill)
+                table.Clear();
+            return new SqlDataAdapter(command).Fill(table);
+        }
     }
 }
