@@ -54,6 +54,7 @@ begin
         return;
     end if;
     update dbo.tArticleDetails set xCode_ = xCode2_ where xCode_ = xCode1_;
+    update dbo.tPayment set xCode_ = xCode2_ where xCode_ = xCode1_;
     update dbo.tCode set xParentCode_ = xCode2_ where xParentCode_ = xCode1_ and x_ <> xCode2_;
     return query select 0;
 end $$;
