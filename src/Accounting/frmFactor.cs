@@ -13,7 +13,7 @@ namespace Accounting
         public frmFactor(int x_)
         {
             InitializeComponent();
-            foreach (DataRow factor in DataTier.GetTableData("dbo.spFactor_Select", new SqlParameter("@xFactor_", x_)).Rows)
+            foreach (DataRow factor in Lib.DataTier.GetTableData("dbo.spFactor_Select", new SqlParameter("@xFactor_", x_)).Rows)
             {
                 tbType.Text = factor["xFactorType_Name"].ToString();
                 tbNo.Text = factor["xNo"].ToString();
@@ -25,7 +25,7 @@ namespace Accounting
                 lblTax.Text = ((long)factor["xTaxSum"]).ToString("#,0");
                 lblFinal.Text = ((long)factor["xFinalPrice"]).ToString("#,0");
             }
-            dgvLines.DataSource = DataTier.GetTableData("dbo.spFactorDetails_Select", new SqlParameter("@xFactor_", x_));
+            dgvLines.DataSource = Lib.DataTier.GetTableData("dbo.spFactorDetails_Select", new SqlParameter("@xFactor_", x_));
         }
     }
 }

@@ -21,5 +21,11 @@ namespace Lib
 
         /// <summary>Shows the day's sales and payments in the main window; forms that save an invoice call it.</summary>
         public static System.Action ShowDailySalePrice { get; set; } = () => { };
+
+        /// <summary>The program's folder.</summary>
+        public static string AppPath { get { return System.IO.Path.GetDirectoryName(typeof(Util).Assembly.Location); } }
+
+        /// <summary>The folder of the background pictures, Skins beside the program, with its separator at the end.</summary>
+        public static string SkinsPth { get { return System.IO.Path.Combine(AppPath, "Skins") + System.IO.Path.DirectorySeparatorChar; } }
     }
 }

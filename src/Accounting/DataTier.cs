@@ -1,0 +1,27 @@
+using System.Data.SqlClient;
+using Lib;
+
+namespace Accounting
+{
+    /// <summary>The accounting calculations of the current period, each run by its procedure.</summary>
+    public static class DataTier
+    {
+        /// <summary>Stores each item's average purchase cost on the period's sale lines.</summary>
+        public static void CalcCurPeriodFinishedPrice()
+        {
+            Lib.DataTier.GetTableData("dbo.spCalcCurPeriodFinishedPrice", new SqlParameter("@xPeriod_", Util.xCurPeriod_));
+        }
+
+        /// <summary>Makes the period's depot documents anew from its invoices.</summary>
+        public static void UpdateDepotArticle()
+        {
+            Lib.DataTier.GetTableData("dbo.spUpdateDepotArticle", new SqlParameter("@xPeriod_", Util.xCurPeriod_));
+        }
+
+        /// <summary>Recomputes each code's debit, credit and balance in the period from the voucher lines.</summary>
+        public static void CalcCodeFlowInCurPeriod()
+        {
+            Lib.DataTier.GetTableData("dbo.spCalcCodeFlowInCurPeriod", new SqlParameter("@xPeriod_", Util.xCurPeriod_));
+        }
+    }
+}
