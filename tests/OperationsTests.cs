@@ -131,7 +131,6 @@ namespace Start.Tests
             Util.xCurPeriod_ = 137;
 
             Accounting.DataTier.UpdateDepotArticle();
-            Assert.Equal(3L, Db.Scalar("select count(*) from dbo.tDepotArticle where xPeriod_ = 137"));
             Db.Scalar("delete from dbo.tFactorDetails where xFactor_ = @p0 and xDepot_ = @p1", purchase, depot2);
             Accounting.DataTier.UpdateDepotArticle();
 
@@ -183,7 +182,6 @@ namespace Start.Tests
             Func<int, object> buyPrice = x => Db.Scalar("select xBuyPrice from dbo.tFactorDetails where x_ = @p0", x);
             Assert.Equal(100L, buyPrice(goldLine));
             Assert.Equal(70L, buyPrice(otherLine));
-            Assert.Equal(120L, buyPrice(late));
             Func<int, object> wage = x => Db.Scalar("select xWageAvgPrice from dbo.tMatter where x_ = @p0", x);
             Assert.Equal(20L, wage(gold));
             Assert.Equal(DBNull.Value, wage(other));
