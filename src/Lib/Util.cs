@@ -27,5 +27,11 @@ namespace Lib
         {
             return combo.SelectedValue == null ? "0" : combo.SelectedValue.ToString();
         }
+
+        /// <summary>The program's folder.</summary>
+        public static string AppPath { get { return System.IO.Path.GetDirectoryName(typeof(Util).Assembly.Location); } }
+
+        /// <summary>The folder of the background pictures, Skins beside the program, with its separator at the end.</summary>
+        public static string SkinsPth { get { return System.IO.Path.Combine(AppPath, "Skins") + System.IO.Path.DirectorySeparatorChar; } }
     }
 }
