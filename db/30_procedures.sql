@@ -32,11 +32,11 @@ create function dbo.spMatter_Combo(xPeriod_ int = null, xWithAll int = 0, xIsHea
     xMatterKind_ int = null, xShowRemain boolean = false)
     returns table (x_ int, xMatterCode varchar, xBarCode varchar, xMatterName varchar, xUnit_ int, xUnit_Name varchar,
         xBuyPrice bigint, xMatterPath varchar, xPackageCount int, xSellTax numeric, xBuyTax numeric, xAmountRemain numeric,
-        xShowExpress boolean, xCustomerPrice bigint)
+        xShowExpress boolean, xCustomerPrice bigint, xParent_ int)
     language sql stable as $$
     select m.x_, m.xMatterCode, m.xBarCode, m.xMatterName, m.xUnit_, u.xUnit_Name, m.xBuyPrice,
         (coalesce(h.xMatterName || ' - ', '') || m.xMatterName)::varchar, m.xPackageCount, m.xSellTax, m.xBuyTax,
-        null::numeric, m.xShowExpress, m.xCustomerPrice
+        null::numeric, m.xShowExpress, m.xCustomerPrice, m.xParent_
     from dbo.tMatter m
         left join dbo.tUnit u on u.x_ = m.xUnit_
         left join dbo.tMatter h on h.x_ = m.xParent_

@@ -6,7 +6,7 @@ namespace Accounting
     /// <summary>Picks an account code from the codes table, shown as "number - name"; SelectedValue is the code's id.</summary>
     public class SelectCodeNew : UserControl
     {
-        private readonly ComboBox combo = new ComboBox
+        protected readonly ComboBox combo = new ComboBox
         {
             Dock = DockStyle.Fill,
             AutoCompleteMode = AutoCompleteMode.SuggestAppend,
@@ -17,11 +17,13 @@ namespace Accounting
         private int selectedIndex = -1;
         private object parentCode;
 
-        public SelectCodeNew()
+        public SelectCodeNew() : this(Lib.DataTier.GetTableData("dbo.spCode_Combo", CommandType.StoredProcedure), "xCode", "xName") { }
+
+        /// <summary>Picks from the rows of the table (by x_), shown as "number - name" and sorted by number.</summary>
+        protected SelectCodeNew(DataTable table, string number, string name)
         {
-            var table = Lib.DataTier.GetTableData("dbo.spCode_Combo", CommandType.StoredProcedure);
-            table.Columns.Add("xCodeName", typeof(string), "xCode + ' - ' + xName");
-            codes = new DataView(table) { Sort = "xCode" };
+            table.Columns.Add("xCodeName", typeof(string), number + " + ' - ' + " + name);
+            codes = new DataView(table) { Sort = number };
             combo.DisplayMember = "xCodeName";
             combo.ValueMember = "x_";
             combo.DataSource = codes;

@@ -106,5 +106,49 @@ namespace Components
             if (AutoDropDown && Items.Count > 0)
                 DroppedDown = true;
         }
+
+        /// <summary>After its list is filled again the combo shows the current row of its binding, as on Windows (Mono's leaves none chosen).</summary>
+        protected override void SetItemsCore(System.Collections.IList items)
+        {
+            base.SetItemsCore(items);
+            if (DataManager != null && DataManager.Position < Items.Count && SelectedIndex != DataManager.Position)
+                SelectedIndex = DataManager.Position;
+        }
     }
+
+    /// <summary>A combo whose list shows DisplayMember2 beside DisplayMember, in a first column Col1Widht wide (on the right, right to left).</summary>
+    public class MultiColumnComboBox : vshComboBoxPro
+    {
+        public enum DropDownAlignments { Right }
+
+        public MultiColumnComboBox(IContainer container) : base(container) { }
+
+        public bool AutoWidthDropDown { get; set; }
+        public int Col1Widht { get; set; }
+        public string DisplayMember2 { get; set; }
+        public DropDownAlignments DropDownAlignment { get; set; }
+        public object FilterAddOn { get; set; }
+
+        protected override void OnDrawItem(DrawItemEventArgs e)
+        {
+            e.DrawBackground();
+            if (e.Index >= 0)
+            {
+                var item = Items[e.Index];
+                bool rtl = RightToLeft == RightToLeft.Yes;
+                var col1 = new Rectangle(rtl ? e.Bounds.Right - Col1Widht : e.Bounds.Left, e.Bounds.Top, Col1Widht, e.Bounds.Height);
+                var col2 = new Rectangle(rtl ? e.Bounds.Left : col1.Right, e.Bounds.Top, e.Bounds.Width - Col1Widht, e.Bounds.Height);
+                var flags = TextFormatFlags.VerticalCenter | (rtl ? TextFormatFlags.Right | TextFormatFlags.RightToLeft : TextFormatFlags.Left);
+                TextRenderer.DrawText(e.Graphics, GetItemText(item), e.Font, col1, e.ForeColor, flags);
+                TextRenderer.DrawText(e.Graphics, Convert.ToString(FilterItemOnProperty(item, DisplayMember2)), e.Font, col2, e.ForeColor, flags);
+            }
+            e.DrawFocusRectangle();
+        }
+    }
+
+    /// <summary>The program's number box.</summary>
+    public class NumericUpDown : System.Windows.Forms.NumericUpDown { }
+
+    /// <summary>The program's check box.</summary>
+    public class CheckBox : System.Windows.Forms.CheckBox { }
 }

@@ -49,5 +49,17 @@ namespace Start
             try { return command.ExecuteNonQuery(); }
             finally { command.Connection.Close(); }
         }
+
+        /// <summary>Fills the table with what query number <paramref name="query"/> returns for these parameter values.</summary>
+        protected int FillTable(int query, DataTable table, params object[] values)
+        {
+            var command = CommandCollection[query];
+            for (int i = 0; i < values.Length; i++)
+                command.Parameters[i].Value = values[i] ?? System.DBNull.Value;
+            if (ClearBeforeFill)
+                table.Clear();
+            using (var adapter = new SqlDataAdapter(command))
+                return adapter.Fill(table);
+        }
     }
 }
