@@ -37,6 +37,22 @@ setup() {
     export MONO_IOMAP=all
 }
 
+# price_service: builds the stand-in of the web price service when needed, starts it on a free port of
+# 127.0.0.1 (stopped when this script ends) and points http_proxy at it, so the program's fixed URL reaches it.
+price_service() {
+    local dir=stubs/price-service out port=
+    if [ ! -f $dir/bin/PriceService.exe ] || [ $dir/PriceService.cs -nt $dir/bin/PriceService.exe ]; then
+        mkdir -p $dir/bin
+        mcs -out:$dir/bin/PriceService.exe $dir/PriceService.cs
+    fi
+    out=$(mktemp)
+    mono $dir/bin/PriceService.exe 0 >"$out" &
+    trap "kill $! 2>/dev/null; rm -f '$out'" EXIT
+    for _ in $(seq 50); do port=$(sed -n 's/^listening on //p' "$out"); [ -n "$port" ] && break; sleep 0.1; done
+    [ -n "$port" ] || { echo "the price service did not start" >&2; return 1; }
+    export http_proxy="http://127.0.0.1:$port"
+}
+
 # database CONFIG [recreate]: the role and the database that CONFIG names, built from db/*.sql.
 database() {
     local db user password script
@@ -57,6 +73,7 @@ case "${1:-}" in
     test)
         setup
         database tests/App.config recreate
+        price_service
         set +e
         output=$(xvfb-run -a dotnet test tests/Start.Tests.csproj -nologo 2>&1)
         status=$?
@@ -71,10 +88,11 @@ case "${1:-}" in
         setup
         database src/App.config
         dotnet build src/Start.csproj -nologo -v q
+        price_service
         if [ -n "${DISPLAY:-}" ]; then
-            exec mono src/bin/Debug/net48/Start.exe
+            mono src/bin/Debug/net48/Start.exe
         else
-            exec xvfb-run -a mono src/bin/Debug/net48/Start.exe
+            xvfb-run -a mono src/bin/Debug/net48/Start.exe
         fi
         ;;
     *)

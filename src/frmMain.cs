@@ -80,6 +80,7 @@ namespace Start
 
             backgroundWorker1.DoWork += new DoWorkEventHandler(backgroundWorker1_DoWork);
             backgroundWorker1.WorkerSupportsCancellation = true;
+            bgNotify.DoWork += new DoWorkEventHandler(bgNotify_DoWork);
             if (Lib.Info.CurrentProgram == Lib.Info.Programs.pgAccSarashpaz)
             {
                 radPanel1.Visible = pictureBox4.Visible = pictureBox6.Visible = false;
@@ -271,6 +272,7 @@ namespace Start
                 bgPrices.RunWorkerAsync();
                 trReadPrices.Start();
             }
+            if (!bgNotify.IsBusy) bgNotify.RunWorkerAsync();
 
             // The names are copied to a list first, so closing a form does not change OpenForms
             // while it is being enumerated. Invoke runs the close on the thread that owns the wait
@@ -427,6 +429,8 @@ namespace Start
         }
         private void ExecWPNotification()
         {
+            var count = Lib.DataTier.GetTableData("dbo.spOrder_Count").Rows[0];
+            SetLebelOrderCount((int)count["xNew"], (int)count["xNotPaid"]);
         }
         public void ReloadFrmMain()
         {
@@ -1792,6 +1796,7 @@ namespace Start
         private void linkLabel3_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
             new Accounting.frmOrderList().ShowDialog();
+            if (!bgNotify.IsBusy) bgNotify.RunWorkerAsync();
         }
 
         public void SetLebelOrderCount(int New, int NotPaymeyd)
@@ -1829,6 +1834,7 @@ namespace Start
         private void linkLabel4_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
             new Accounting.frmOrderList(Accounting.frmOrderList.OrderStatus.جدید).ShowDialog();
+            if (!bgNotify.IsBusy) bgNotify.RunWorkerAsync();
         }
     }
 

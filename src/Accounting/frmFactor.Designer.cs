@@ -18,6 +18,7 @@ namespace Accounting
             this.lblDiscount = new Label();
             this.lblTax = new Label();
             this.lblFinal = new Label();
+            this.btnWebOrder = new Button();
             // 
             // the header
             // 
@@ -64,6 +65,15 @@ namespace Accounting
                 x -= 170;
             }
             // 
+            // btnWebOrder
+            // 
+            this.btnWebOrder.Location = new Point(20, 38);
+            this.btnWebOrder.Name = "btnWebOrder";
+            this.btnWebOrder.Size = new Size(200, 27);
+            this.btnWebOrder.Text = "فاکتور از سفارش وب";
+            this.btnWebOrder.Visible = false;
+            this.btnWebOrder.Click += new System.EventHandler(this.btnWebOrder_Click);
+            // 
             // frmFactor
             // 
             this.ClientSize = new Size(660, 412);
@@ -73,7 +83,7 @@ namespace Accounting
                 new Label { Text = "تاریخ :", Location = new Point(130, 12), AutoSize = true },
                 new Label { Text = "حساب :", Location = new Point(580, 43), AutoSize = true },
                 new Label { Text = "شرح :", Location = new Point(580, 74), AutoSize = true },
-                this.tbType, this.tbNo, this.tbDate, this.tbAccount, this.tbDescription, this.dgvLines, this.lblSum, this.lblDiscount, this.lblTax, this.lblFinal });
+                this.tbType, this.tbNo, this.tbDate, this.tbAccount, this.tbDescription, this.dgvLines, this.lblSum, this.lblDiscount, this.lblTax, this.lblFinal, this.btnWebOrder });
             this.Name = "frmFactor";
             this.Text = "فاکتور";
         }
@@ -88,5 +98,6 @@ namespace Accounting
         private Label lblDiscount;
         private Label lblTax;
         private Label lblFinal;
+        private Button btnWebOrder;
     }
 }

@@ -27,5 +27,16 @@ namespace Accounting
             }
             dgvLines.DataSource = DataTier.GetTableData("dbo.spFactorDetails_Select", new SqlParameter("@xFactor_", x_));
         }
+
+        /// <summary>Shows the button that makes an invoice from a new web order (the main window calls it when web orders are on).</summary>
+        public void ShowWebOrderButtons()
+        {
+            btnWebOrder.Visible = true;
+        }
+
+        private void btnWebOrder_Click(object sender, System.EventArgs e)
+        {
+            new frmOrderList(frmOrderList.OrderStatus.جدید).ShowDialog();
+        }
     }
 }
