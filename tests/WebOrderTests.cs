@@ -32,11 +32,11 @@ namespace Start.Tests
         [Fact]
         public void TheListShowsAllOrdersOrTheNewOnesAndTheCountsAreOfNewAndUnpaidOrders()
         {
-            var before = DataTier.GetTableData("dbo.spOrder_Count").Rows[0];
+            var before = Lib.DataTier.GetTableData("dbo.spOrder_Count").Rows[0];
             int fresh = Order("1403/08/01", "رضایی", 1200000, false), paid = Order("1403/08/02", "کریمی", 500000, true);
             int invoiced = Order("1403/07/30", "احمدی", 800000, false, 2, Db.Factor(58, 2, 1, "1403/07/30"));
 
-            var after = DataTier.GetTableData("dbo.spOrder_Count").Rows[0];
+            var after = Lib.DataTier.GetTableData("dbo.spOrder_Count").Rows[0];
             Assert.Equal((int)before["xNew"] + 2, (int)after["xNew"]);
             Assert.Equal((int)before["xNotPaid"] + 2, (int)after["xNotPaid"]);
             Ui.Run(() =>

@@ -22,8 +22,8 @@ namespace Start.Tests
             {
                 var form = new frmSettings(frmSettings.SettingsType.WebPanelSettings);
                 form.Show();
-                var web = Ui.Find<CheckBox>(form, "chkWebService");
-                var minutes = Ui.Find<NumericUpDown>(form, "nuConnectMinutes");
+                var web = Ui.Find<System.Windows.Forms.CheckBox>(form, "chkWebService");
+                var minutes = Ui.Find<System.Windows.Forms.NumericUpDown>(form, "nuConnectMinutes");
                 Assert.True(web.Checked);
                 Assert.Equal(10, minutes.Value);
                 web.Checked = false;

@@ -27,7 +27,7 @@ namespace Accounting
 
         protected override DataTable Select()
         {
-            return DataTier.GetTableData("dbo.spOrder_Select", new SqlParameter("@xState", status.HasValue ? (object)(int)status.Value : DBNull.Value));
+            return Lib.DataTier.GetTableData("dbo.spOrder_Select", new SqlParameter("@xState", status.HasValue ? (object)(int)status.Value : DBNull.Value));
         }
 
         protected override void Open(DataRow row)
@@ -36,7 +36,7 @@ namespace Accounting
             {
                 if (MsgLib.Question("فاکتور فروش سفارش " + row["x_"] + " صادر شود؟") != DialogResult.Yes)
                     return;
-                row["xFactor_"] = DataTier.GetTableData("dbo.spOrder_Factor", new SqlParameter("@xOrder_", row["x_"]),
+                row["xFactor_"] = Lib.DataTier.GetTableData("dbo.spOrder_Factor", new SqlParameter("@xOrder_", row["x_"]),
                     new SqlParameter("@xPeriod_", Util.xCurPeriod_), new SqlParameter("@xDate", Util.xCurDate)).Rows[0]["xFactor_"];
                 Util.ShowDailySalePrice();
                 FillAction();
