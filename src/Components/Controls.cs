@@ -10,15 +10,38 @@ namespace Components.CMP
 
 namespace Components
 {
-    /// <summary>The program's button, with its own colours.</summary>
+    /// <summary>
+    /// The program's button, with its own colours. While it has the focus it shows FocusBackColor,
+    /// unless NotChangeBakColorOnFocus; when the focus leaves it takes BackColorCustom back, unless
+    /// NotChangeBakColorOnLeave (then it stays marked as the one last used).
+    /// </summary>
     public class vshRadButton : Telerik.WinControls.UI.RadButton
     {
-        public Color BackColorCustom { get { return BackColor; } set { BackColor = value; } }
+        private static readonly Color FocusBackColor = Color.FromArgb(250, 232, 175);
+        private Color backColorCustom = SystemColors.Control;
+
+        public vshRadButton() { BackColor = backColorCustom; }
+
+        public Color BackColorCustom { get { return backColorCustom; } set { backColorCustom = value; BackColor = value; } }
         public Color ForeColorCustom { get { return ForeColor; } set { ForeColor = value; } }
         public Color BorderColorCustom { get; set; } = SystemColors.ControlDark;
         public string buttomText { get; set; }
         public bool NotChangeBakColorOnFocus { get; set; }
         public bool NotChangeBakColorOnLeave { get; set; }
+
+        protected override void OnGotFocus(EventArgs e)
+        {
+            if (!NotChangeBakColorOnFocus)
+                BackColor = FocusBackColor;
+            base.OnGotFocus(e);
+        }
+
+        protected override void OnLostFocus(EventArgs e)
+        {
+            if (!NotChangeBakColorOnLeave)
+                BackColor = backColorCustom;
+            base.OnLostFocus(e);
+        }
 
         protected override void OnPaint(PaintEventArgs e)
         {

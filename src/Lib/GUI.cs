@@ -12,6 +12,7 @@ namespace Lib
     public static class GUI
     {
         public static int W050 { get { return 50; } }
+        public static int W075 { get { return 75; } }
         public static int W090 { get { return 90; } }
         public static int W100 { get { return 100; } }
         public static int W150 { get { return 150; } }

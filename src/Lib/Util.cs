@@ -19,6 +19,12 @@ namespace Lib
         public static string xCurUser_Farsi { get; set; }
         public static string xCurUserRole { get; set; }
 
+        /// <summary>The text with the letters that the Farsi keyboard types: Arabic yeh and kaf become Persian ones.</summary>
+        public static string ToFarsiKeyboard(this string text)
+        {
+            return text.Replace('\u064A', '\u06CC').Replace('\u0643', '\u06A9');
+        }
+
         /// <summary>Shows the day's sales and payments in the main window; forms that save an invoice call it.</summary>
         public static System.Action ShowDailySalePrice { get; set; } = () => { };
     }

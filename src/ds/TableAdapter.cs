@@ -42,12 +42,27 @@ namespace Start
         /// <summary>Runs query number <paramref name="query"/> with these parameter values.</summary>
         protected int Execute(int query, params object[] values)
         {
-            var command = CommandCollection[query];
-            for (int i = 0; i < values.Length; i++)
-                command.Parameters[i].Value = values[i] ?? System.DBNull.Value;
+            var command = Command(query, values);
             command.Connection.Open();
             try { return command.ExecuteNonQuery(); }
             finally { command.Connection.Close(); }
+        }
+
+        /// <summary>Fills the table with the result of query number <paramref name="query"/> run with these parameter values.</summary>
+        protected int Fill(int query, DataTable table, params object[] values)
+        {
+            if (ClearBeforeFill)
+                table.Clear();
+            using (var adapter = new SqlDataAdapter(Command(query, values)))
+                return adapter.Fill(table);
+        }
+
+        private SqlCommand Command(int query, object[] values)
+        {
+            var command = CommandCollection[query];
+            for (int i = 0; i < values.Length; i++)
+                command.Parameters[i].Value = values[i] ?? System.DBNull.Value;
+            return command;
         }
     }
 }
