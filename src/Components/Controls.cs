@@ -10,15 +10,38 @@ namespace Components.CMP
 
 namespace Components
 {
-    /// <summary>The program's button, with its own colours.</summary>
+    /// <summary>
+    /// The program's button, with its own colours. While it has the focus it shows FocusBackColor,
+    /// unless NotChangeBakColorOnFocus; when the focus leaves it takes BackColorCustom back, unless
+    /// NotChangeBakColorOnLeave (then it stays marked as the one last used).
+    /// </summary>
     public class vshRadButton : Telerik.WinControls.UI.RadButton
     {
-        public Color BackColorCustom { get { return BackColor; } set { BackColor = value; } }
+        private static readonly Color FocusBackColor = Color.FromArgb(250, 232, 175);
+        private Color backColorCustom = SystemColors.Control;
+
+        public vshRadButton() { BackColor = backColorCustom; }
+
+        public Color BackColorCustom { get { return backColorCustom; } set { backColorCustom = value; BackColor = value; } }
         public Color ForeColorCustom { get { return ForeColor; } set { ForeColor = value; } }
         public Color BorderColorCustom { get; set; } = SystemColors.ControlDark;
         public string buttomText { get; set; }
         public bool NotChangeBakColorOnFocus { get; set; }
         public bool NotChangeBakColorOnLeave { get; set; }
+
+        protected override void OnGotFocus(EventArgs e)
+        {
+            if (!NotChangeBakColorOnFocus)
+                BackColor = FocusBackColor;
+            base.OnGotFocus(e);
+        }
+
+        protected override void OnLostFocus(EventArgs e)
+        {
+            if (!NotChangeBakColorOnLeave)
+                BackColor = backColorCustom;
+            base.OnLostFocus(e);
+        }
 
         protected override void OnPaint(PaintEventArgs e)
         {
@@ -39,6 +62,24 @@ namespace Components
         public Control NextControl { get; set; }
         public Control PerControl { get; set; }
         public event KeyPressEventHandler OnKeyEnterPress;
+
+        public void DeSelect()
+        {
+            ClearSelection();
+        }
+
+        /// <summary>Raised by the + key.</summary>
+        public event KeyPressEventHandler OnKeyPlusPress;
+
+        protected override void OnKeyPress(KeyPressEventArgs e)
+        {
+            if (e.KeyChar == '+' && OnKeyPlusPress != null)
+            {
+                OnKeyPlusPress(this, e);
+                e.Handled = true;
+            }
+            base.OnKeyPress(e);
+        }
 
         protected override bool ProcessDialogKey(Keys keyData)
         {
@@ -77,6 +118,9 @@ namespace Components
         public bool UseStarCaracter { get; set; }
     }
 
+    /// <summary>The money column under its other name.</summary>
+    public class vshDataGridViewPriceTextBoxColumn : MslDataGridViewPriceTextBoxColumn { }
+
     /// <summary>A Persian date box; Date is its text, yyyy/MM/dd.</summary>
     public class vshDateTextbox : TextBox
     {
@@ -106,5 +150,49 @@ namespace Components
             if (AutoDropDown && Items.Count > 0)
                 DroppedDown = true;
         }
+
+        /// <summary>After its list is filled again the combo shows the current row of its binding, as on Windows (Mono's leaves none chosen).</summary>
+        protected override void SetItemsCore(System.Collections.IList items)
+        {
+            base.SetItemsCore(items);
+            if (DataManager != null && DataManager.Position < Items.Count && SelectedIndex != DataManager.Position)
+                SelectedIndex = DataManager.Position;
+        }
     }
+
+    /// <summary>A combo whose list shows DisplayMember2 beside DisplayMember, in a first column Col1Widht wide (on the right, right to left).</summary>
+    public class MultiColumnComboBox : vshComboBoxPro
+    {
+        public enum DropDownAlignments { Right }
+
+        public MultiColumnComboBox(IContainer container) : base(container) { }
+
+        public bool AutoWidthDropDown { get; set; }
+        public int Col1Widht { get; set; }
+        public string DisplayMember2 { get; set; }
+        public DropDownAlignments DropDownAlignment { get; set; }
+        public object FilterAddOn { get; set; }
+
+        protected override void OnDrawItem(DrawItemEventArgs e)
+        {
+            e.DrawBackground();
+            if (e.Index >= 0)
+            {
+                var item = Items[e.Index];
+                bool rtl = RightToLeft == RightToLeft.Yes;
+                var col1 = new Rectangle(rtl ? e.Bounds.Right - Col1Widht : e.Bounds.Left, e.Bounds.Top, Col1Widht, e.Bounds.Height);
+                var col2 = new Rectangle(rtl ? e.Bounds.Left : col1.Right, e.Bounds.Top, e.Bounds.Width - Col1Widht, e.Bounds.Height);
+                var flags = TextFormatFlags.VerticalCenter | (rtl ? TextFormatFlags.Right | TextFormatFlags.RightToLeft : TextFormatFlags.Left);
+                TextRenderer.DrawText(e.Graphics, GetItemText(item), e.Font, col1, e.ForeColor, flags);
+                TextRenderer.DrawText(e.Graphics, Convert.ToString(FilterItemOnProperty(item, DisplayMember2)), e.Font, col2, e.ForeColor, flags);
+            }
+            e.DrawFocusRectangle();
+        }
+    }
+
+    /// <summary>The program's number box.</summary>
+    public class NumericUpDown : System.Windows.Forms.NumericUpDown { }
+
+    /// <summary>The program's check box.</summary>
+    public class CheckBox : System.Windows.Forms.CheckBox { }
 }

@@ -12,9 +12,16 @@ namespace Lib
     public static class GUI
     {
         public static int W050 { get { return 50; } }
+        public static int W075 { get { return 75; } }
         public static int W090 { get { return 90; } }
         public static int W100 { get { return 100; } }
         public static int W150 { get { return 150; } }
+
+        /// <summary>The width of a column for numbers of that many digits, with room for thousands separators when asked.</summary>
+        public static int SZ(int digits, bool withSeparators)
+        {
+            return 20 + digits * 9 + (withSeparators ? (digits - 1) / 3 * 4 : 0);
+        }
 
         public static void SetCustomizeColumn(vshDataGridViewTextBoxColumn column, bool readOnly, string headerText, int width)
         {

@@ -19,7 +19,25 @@ namespace Lib
         public static string xCurUser_Farsi { get; set; }
         public static string xCurUserRole { get; set; }
 
+        /// <summary>The text with the letters that the Farsi keyboard types: Arabic yeh and kaf become Persian ones.</summary>
+        public static string ToFarsiKeyboard(this string text)
+        {
+            return text.Replace('\u064A', '\u06CC').Replace('\u0643', '\u06A9');
+        }
+
         /// <summary>Shows the day's sales and payments in the main window; forms that save an invoice call it.</summary>
         public static System.Action ShowDailySalePrice { get; set; } = () => { };
+
+        /// <summary>The combo's selected value as text, "0" when nothing is selected.</summary>
+        public static string ComboNotZero(System.Windows.Forms.ComboBox combo)
+        {
+            return combo.SelectedValue == null ? "0" : combo.SelectedValue.ToString();
+        }
+
+        /// <summary>The program's folder.</summary>
+        public static string AppPath { get { return System.IO.Path.GetDirectoryName(typeof(Util).Assembly.Location); } }
+
+        /// <summary>The folder of the background pictures, Skins beside the program, with its separator at the end.</summary>
+        public static string SkinsPth { get { return System.IO.Path.Combine(AppPath, "Skins") + System.IO.Path.DirectorySeparatorChar; } }
     }
 }

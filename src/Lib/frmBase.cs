@@ -28,6 +28,13 @@ namespace Lib
         public bool ShowStatusBar { get; set; } = true;
         public Info.EditionMode ShowEditionMode { get; set; }
 
+        /// <summary>Passed on to the ledgers that the form opens; no form sets it.</summary>
+        public bool UseTmpCRD { get; protected set; }
+
+        /// <summary>Set by the designers; nothing in this build reads them.</summary>
+        public bool CheckSecurity { get; set; }
+        public bool AllowSetStyle { get; set; }
+
         public void FocusToFirstControl()
         {
             if (ControlArray.Count > 0)
@@ -40,6 +47,14 @@ namespace Lib
             foreach (var organ in pdats)
                 Transmit.Fill(organ.Adapter, organ.Table);
             return true;
+        }
+
+        /// <summary>Runs a fill of a form's tables (from a form or the main window) under the wait cursor.</summary>
+        public static void FillAnyWhere(Action action)
+        {
+            Cursor.Current = Cursors.WaitCursor;
+            try { action(); }
+            finally { Cursor.Current = Cursors.Default; }
         }
 
         /// <summary>Saves the changes of the form's tables that are not read-only.</summary>
