@@ -22,13 +22,14 @@ create function dbo.spPeriod_Select(xPeriod_ int = null)
     where spPeriod_Select.xPeriod_ is null or x_ = spPeriod_Select.xPeriod_ order by xStartDate
 $$;
 
--- The actions that the user may use: all of them for an admin.
+-- Every action of the program, and whether the user may use it: an admin may use all of them.
 create function dbo.spCanUser(xUser_ int)
-    returns table (xAction_ int, xType int, xAction_Name varchar, xAction_Farsi varchar)
+    returns table (xAction_ int, xType int, xAction_Name varchar, xAction_Farsi varchar, xAllowed boolean)
     language sql stable as $$
-    select a.x_, a.xType, a.xAction_Name, a.xAction_Farsi from dbo._Action a
-    where exists (select from dbo.tUser u where u.x_ = spCanUser.xUser_ and u.xIsAdmin)
-        or exists (select from dbo._UserAction ua where ua.xUser_ = spCanUser.xUser_ and ua.xAction_ = a.x_)
+    select a.x_, a.xType, a.xAction_Name, a.xAction_Farsi,
+        exists (select from dbo.tUser u where u.x_ = spCanUser.xUser_ and u.xIsAdmin)
+            or exists (select from dbo._UserAction ua where ua.xUser_ = spCanUser.xUser_ and ua.xAction_ = a.x_)
+    from dbo._Action a
 $$;
 
 -- The system record, the user's record and the station's record.

@@ -39,6 +39,7 @@ namespace Start
         System.Windows.Forms.Timer trReadPrices = new System.Windows.Forms.Timer();
         System.Windows.Forms.Timer tClock = new System.Windows.Forms.Timer();
         bool IsChangeUser = false;
+        frmAssistant frmAssis;
         #endregion
 
         #region Ctor
@@ -1581,7 +1582,7 @@ namespace Start
             if (radDock1.ActiveWindow == null)
                 (((radCollapsiblePanel1.PanelContainer.Controls.Cast<CollapsiblePanel>().Last()).PanelContainer.Controls.Cast<Control>().Where(x => x is vshRadButton).Last())).Select();
             else if (radDock1.ActiveWindow is HostWindow)
-                ((((radDock1.ActiveWindow as HostWindow).Content as Lib.frmBase)).FocusToFirstControl());
+                (((radDock1.ActiveWindow as HostWindow).Content as Lib.frmBase)).FocusToFirstControl();
 
 
             radCollapsiblePanel1.PanelContainer.AutoScroll = true;
@@ -1592,7 +1593,7 @@ namespace Start
             radCollapsiblePanel1.PanelContainer.Width = 170;
             if (radDock1.ActiveWindow != null && radDock1.ActiveWindow is HostWindow)
             {
-                ((((radDock1.ActiveWindow as HostWindow).Content as Lib.frmBase)).FocusToFirstControl());
+                (((radDock1.ActiveWindow as HostWindow).Content as Lib.frmBase)).FocusToFirstControl();
             }
             tableLayoutPanel1.ColumnStyles[0] = new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Absolute, 30F);
             tableLayoutPanel1.ColumnStyles[1] = new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 100F);

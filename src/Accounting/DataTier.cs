@@ -10,6 +10,18 @@ namespace Accounting
         /// <summary>The goods whose stock may have changed, pushed by the forms that showed them.</summary>
         public static Stack<int> MatterChanged { get; } = new Stack<int>();
 
+        /// <summary>The financial periods.</summary>
+        public static System.Data.DataTable GetPeriodTable()
+        {
+            return Lib.DataTier.GetTableData("dbo.spPeriod_Select");
+        }
+
+        /// <summary>The codes that link the modules to the accounts.</summary>
+        public static System.Data.DataTable GetLinkerCodeTable()
+        {
+            return Lib.DataTier.GetTableData("dbo.spLinkerCode_Select");
+        }
+
         /// <summary>Stores each item's average purchase cost on the period's sale lines.</summary>
         public static void CalcCurPeriodFinishedPrice()
         {

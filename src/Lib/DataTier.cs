@@ -5,6 +5,14 @@ namespace Lib
 {
     public static class DataTier
     {
+        /// <summary>The keys of the actions (xAction_, xCtrl, xSHIFT, xAlt, xKey), which the menu shows beside its items.</summary>
+        public static DataTable ShortcutTable { get; private set; } = new DataTable();
+
+        public static void GenerateShortcutTable()
+        {
+            ShortcutTable = GetTableData("dbo.spShortcut_Select");
+        }
+
         /// <summary>Runs the command on the program's database and returns its first result set.</summary>
         public static DataTable GetTableData(string commandText, CommandType commandType)
         {

@@ -1,3 +1,4 @@
+using System.Linq;
 namespace Lib
 {
     /// <summary>The session: the user, the current period and its dates, and today's Persian date.</summary>
@@ -39,5 +40,14 @@ namespace Lib
 
         /// <summary>The folder of the background pictures, Skins beside the program, with its separator at the end.</summary>
         public static string SkinsPth { get { return System.IO.Path.Combine(AppPath, "Skins") + System.IO.Path.DirectorySeparatorChar; } }
+
+        /// <summary>Switches the input language to Persian when the station's setting asks for it and one is installed; otherwise to the default.</summary>
+        public static void SetKeyBoardFarsi()
+        {
+            var persian = System.Windows.Forms.InputLanguage.InstalledInputLanguages.Cast<System.Windows.Forms.InputLanguage>()
+                .FirstOrDefault(l => l.Culture.TwoLetterISOLanguageName == "fa");
+            System.Windows.Forms.InputLanguage.CurrentInputLanguage = Registery.StationRecord[Registery.STR.xKeyBoardFarsi] == "1" && persian != null
+                ? persian : System.Windows.Forms.InputLanguage.DefaultInputLanguage;
+        }
     }
 }

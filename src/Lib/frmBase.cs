@@ -57,6 +57,9 @@ namespace Lib
             finally { Cursor.Current = Cursors.Default; }
         }
 
+        /// <summary>Runs a menu action; the main window opens its form or runs its operation.</summary>
+        public virtual void ShowMenu(int xAction_, object sender) { }
+
         /// <summary>Saves the changes of the form's tables that are not read-only.</summary>
         public virtual bool UpdateAction()
         {

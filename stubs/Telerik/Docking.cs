@@ -1,5 +1,6 @@
 // Stand-in for Telerik UI for WinForms docking (commercial, not available here): RadDock hosts
-// the MDI children of its form as tabs and reports the active one, on plain WinForms.
+// its documents and the MDI children of its form as tabs and reports the active one, on plain
+// WinForms; hiding a document takes its tab away and showing it brings the tab back.
 using System;
 using System.Linq;
 using System.Reflection;
@@ -18,11 +19,24 @@ namespace Telerik.WinControls.UI.Docking
     public class DockWindow : Panel
     {
         internal RadDock DockManager;
+        internal TabPage Page;
 
         public void Close()
         {
             if (DockManager != null)
                 DockManager.CloseWindow(this);
+        }
+
+        public new void Show()
+        {
+            if (DockManager != null)
+                DockManager.ShowWindow(this);
+        }
+
+        public new void Hide()
+        {
+            if (DockManager != null)
+                DockManager.HideWindow(this);
         }
     }
 
@@ -76,6 +90,32 @@ namespace Telerik.WinControls.UI.Docking
                         BeginInvoke(new Action(() => Host(child)));
                 };
             }
+        }
+
+        /// <summary>Takes the window in as a tab of its own.</summary>
+        public void AddDocument(DockWindow window)
+        {
+            window.DockManager = this;
+            window.Dock = DockStyle.Fill;
+            window.Page = new TabPage(window.Text);
+            window.Page.Controls.Add(window);
+            ShowWindow(window);
+        }
+
+        internal void ShowWindow(DockWindow window)
+        {
+            if (window.Page.Parent == null)
+                tabs.TabPages.Add(window.Page);
+            tabs.SelectedTab = window.Page;
+            RaiseActiveWindowChanged();
+        }
+
+        internal void HideWindow(DockWindow window)
+        {
+            if (window.Page.Parent == null)
+                return;
+            tabs.TabPages.Remove(window.Page);
+            RaiseActiveWindowChanged();
         }
 
         private void Host(Form form)
