@@ -178,10 +178,9 @@ namespace Start
                     return;
                 DataGridViewCell current = dgvRequest[xSelectRowDataGridViewCheckBoxColumn.Index, dgvRequest.CurrentRow.Index];
                 // The cell's Tag holds the tick state, and a null Tag counts as unticked. The
-                // visible mark is the text "*", not a checkbox value.
+                // visible mark is the check box bound to xIsSelected.
                 bool value = (bool)(current.Tag ?? false);
                 current.Tag = !value;
-                current.Value = value == false ? "*" : "";
                 // Color.Empty drops the row's own colour so the alternating row colour shows
                 // again.
                 Color color = value ? Color.Empty : Color.Orange;
@@ -222,14 +221,13 @@ namespace Start
             {
                 
                 // The grid is bound to bsLetterBook, so position i in its list is grid row i. The
-                // tick mark, Tag and colour belong to grid rows and are lost when the filter
+                // Tag and colour belong to grid rows and are lost when the filter
                 // rebuilds them, so they are applied again from xIsSelected.
                 if ((bool)item["xIsSelected"])
                 {
                     DataGridViewRow r = dgvRequest.Rows[i];
                     DataGridViewCell c = r.Cells[xSelectRowDataGridViewCheckBoxColumn.Index];
                     c.Tag =  true;
-                    c.Value = "*";
                     r.DefaultCellStyle.BackColor = System.Drawing.Color.Orange;
                 }
                 dgvRequest.EndEdit();

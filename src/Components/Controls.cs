@@ -20,10 +20,15 @@ namespace Components
         public bool NotChangeBakColorOnFocus { get; set; }
         public bool NotChangeBakColorOnLeave { get; set; }
 
+        /// <summary>The border, and buttomText (the button's key) small in the lower corner.</summary>
         protected override void OnPaint(PaintEventArgs e)
         {
             base.OnPaint(e);
             ControlPaint.DrawBorder(e.Graphics, ClientRectangle, BorderColorCustom, ButtonBorderStyle.Solid);
+            if (!string.IsNullOrEmpty(buttomText))
+                using (var font = new Font("Tahoma", 6.75F))
+                    TextRenderer.DrawText(e.Graphics, buttomText, font, Rectangle.Inflate(ClientRectangle, -2, -1), SystemColors.GrayText,
+                        TextFormatFlags.Left | TextFormatFlags.Bottom | TextFormatFlags.SingleLine);
         }
     }
 
@@ -48,6 +53,23 @@ namespace Components
         protected override bool ProcessDataGridViewKey(KeyEventArgs e)
         {
             return e.KeyData == Keys.Enter && RaiseKeyEnterPress() || base.ProcessDataGridViewKey(e);
+        }
+
+        /// <summary>Makes the first visible column of the current row (or the first row) the current cell, and focuses the grid.</summary>
+        public void FocuseToFirstColumn()
+        {
+            Select();
+            var column = Columns.GetFirstColumn(DataGridViewElementStates.Visible);
+            if (column != null && RowCount > 0)
+                CurrentCell = this[column.Index, CurrentRow == null ? 0 : CurrentRow.Index];
+        }
+
+        /// <summary>Colours the rows whose cell in the column reads the value.</summary>
+        public void SetRowBackColor(Color color, int columnIndex, string value)
+        {
+            foreach (DataGridViewRow row in Rows)
+                if (Convert.ToString(row.Cells[columnIndex].Value) == value)
+                    row.DefaultCellStyle.BackColor = color;
         }
 
         private bool RaiseKeyEnterPress()

@@ -27,6 +27,12 @@ namespace Lib
         public bool AllowMaximize { get; set; } = true;
         public bool ShowStatusBar { get; set; } = true;
         public Info.EditionMode ShowEditionMode { get; set; }
+        public bool AllowSetStyle { get; set; } = true;
+
+        /// <summary>The form's own commands: their keys run them while their conditions hold, and gMenu lists them.</summary>
+        public List<GeneralMenu.mnItem> PrivateShortcuts { get; set; } = new List<GeneralMenu.mnItem>();
+        private GeneralMenu menu;
+        public GeneralMenu gMenu { get { return menu ?? (menu = new GeneralMenu()); } }
 
         public void FocusToFirstControl()
         {
@@ -54,11 +60,19 @@ namespace Lib
         {
             MaximizeBox &= AllowMaximize;
             FillAction();
+            if (PrivateShortcuts.Count > 0)
+                gMenu.SetItemMenu(this, true);
             base.OnLoad(e);
         }
 
         protected override bool ProcessCmdKey(ref Message msg, Keys keyData)
         {
+            var shortcut = PrivateShortcuts.FirstOrDefault(s => s.Shortcut == keyData && s.IsEnabled());
+            if (shortcut != null)
+            {
+                shortcut.OnClick(this, EventArgs.Empty);
+                return true;
+            }
             int index = ControlArray.FindIndex(c => c.ContainsFocus);
             if (keyData == Keys.Enter && index >= 0 && index < ControlArray.Count - 1
                 && (ControlArray[index] is TextBoxBase || ControlArray[index] is ComboBox || ControlArray[index] is UserControl))

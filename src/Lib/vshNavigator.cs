@@ -91,6 +91,7 @@ namespace Lib
         public object SelectPrintKey { get; set; }
         public string Sort { get; set; }
         public NavigatorState State { get; set; }
+        public DataSet ds { get; set; }
 
         public BindingSource Bindingsrc
         {
