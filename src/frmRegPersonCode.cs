@@ -770,7 +770,7 @@ namespace Start
             this.vshRadButton1.Tag = "M";
             this.vshRadButton1.Text = " ...";
             this.vshRadButton1.TextAlignment = System.Drawing.ContentAlignment.TopLeft;
-            this.vshRadButton1.Click += new System.EventHandler(this.vshRadButton1_Click);
+            this.vshRadButton1.Click += new System.EventHandler(this.btnShowAgain_Click);
             // 
             // label2
             // 

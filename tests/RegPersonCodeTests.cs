@@ -37,16 +37,11 @@ namespace Start.Tests
             {
                 var grid = Ui.Find<vshDataGridView>(picker, "dgvList");
                 grid.CurrentCell = grid.Rows.Cast<DataGridViewRow>().Single(r => (int)((DataRowView)r.DataBoundItem)["x_"] == kind).Cells[0];
-                Key(grid, "ProcessDataGridViewKey", new KeyEventArgs(Keys.Enter));
+                typeof(DataGridView).GetMethod("ProcessDataGridViewKey", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(grid, new object[] { new KeyEventArgs(Keys.Enter) });
             });
         }
 
         private static readonly (string, Action<Form>) Yes = ("سوال", box => box.DialogResult = DialogResult.Yes);
-
-        private static object Key(Control control, string method, params object[] args)
-        {
-            return control.GetType().GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance, null, args.Select(a => a.GetType()).ToArray(), null).Invoke(control, args);
-        }
 
         /// <summary>The keys pressed on the form.</summary>
         private static void Press(Form form, params Keys[] keys)
@@ -63,9 +58,10 @@ namespace Start.Tests
             return form;
         }
 
-        private static DataRow[] Rows(Form form)
+        /// <summary>The column's values in the listed rows.</summary>
+        private static object[] Listed(Form form, string column)
         {
-            return Ui.Find<vshDataGridView>(form, "dgvRequest").Rows.Cast<DataGridViewRow>().Select(r => ((DataRowView)r.DataBoundItem).Row).ToArray();
+            return Ui.Find<vshDataGridView>(form, "dgvRequest").Rows.Cast<DataGridViewRow>().Select(r => ((DataRowView)r.DataBoundItem)[column]).ToArray();
         }
 
         private static int NewKind(string name)
@@ -87,13 +83,97 @@ namespace Start.Tests
                 Press(form, Keys.Space, Keys.Down, Keys.Space);
                 Assert.Equal("تعداد انتخاب شده:  2", Ui.Find<Label>(form, "lblCount").Text);
                 Answering(() => Press(form, Keys.Control | Keys.S), Yes);
-                Assert.Equal(new[] { "ثبت شد.", "ثبت شد." }, Rows(form).Select(r => r["xResult"]));
-                Assert.Equal(new[] { "6101005", "6101006" }, Rows(form).Select(r => r["xFCode"]));
+                Assert.Equal(new[] { "ثبت شد.", "ثبت شد." }, Listed(form, "xResult"));
+                Assert.Equal(new[] { "6101005", "6101006" }, Listed(form, "xFCode"));
             });
 
             Assert.Equal("6101005", Db.Scalar("select xCode from dbo.tCode where xParentCode_ = @p0 and xPerson_ = @p1", parent, ali));
             Assert.Equal("6101006", Db.Scalar("select xCode from dbo.tCode where xParentCode_ = @p0 and xPerson_ = @p1", parent, sara));
             Assert.Equal(0L, Db.Scalar("select count(*) from dbo.tCode where xPerson_ = @p0", reza));
+        }
+
+        [Fact]
+        public void TheSearchKeepsTheTicksAndRegisteringReachesTickedRowsThatItHides()
+        {
+            int parent = Db.Code("6201", "بستانکاران");
+            int kind = NewKind("تامین کننده ۶۲");
+            Db.Person(kind, 11, "علی");
+            int reza = Db.Person(kind, 12, "رضا");
+
+            Ui.Run(() =>
+            {
+                var form = Open(parent, kind);
+                var search = Ui.Find<TextBox>(form, "tbAccountNo");
+                Press(form, Keys.Space);
+                search.Text = "12";
+                Assert.Equal(new object[] { reza }, Listed(form, "xPerson_"));
+                Press(form, Keys.Space);
+                search.Text = "";
+                Assert.Equal(System.Drawing.Color.Orange, Ui.Find<vshDataGridView>(form, "dgvRequest").Rows[0].DefaultCellStyle.BackColor);
+                Assert.Equal("تعداد انتخاب شده:  2", Ui.Find<Label>(form, "lblCount").Text);
+                search.Text = "رضا";
+                Answering(() => Press(form, Keys.Control | Keys.S), Yes);
+                Assert.Equal(new[] { "ثبت شد.", "ثبت شد." }, Listed(form, "xResult"));
+            });
+        }
+
+        [Fact]
+        public void APersonWithACodeKeepsItAndRegisteringStaysOffUntilAnotherKindIsPicked()
+        {
+            int parent = Db.Code("6301", "کارکنان");
+            int kind = NewKind("کارمند ۶۳"), other = NewKind("کارمند ۶۳ب");
+            int ali = Db.Person(kind, 21, "علی"), reza = Db.Person(other, 22, "رضا");
+            Db.Scalar("insert into dbo.tCode (xCode, xName, xParentCode_, xPerson_) values ('6301001', 'علی', @p0, @p1)", parent, ali);
+
+            Ui.Run(() =>
+            {
+                var form = Open(parent, kind);
+                Assert.Equal(1, Listed(form, "xHasCode").Single());
+                Press(form, Keys.Space);
+                Answering(() => Press(form, Keys.Control | Keys.S), Yes);
+                Assert.Equal(new object[] { "ثبت شد.", "6301001" }, Listed(form, "xResult").Concat(Listed(form, "xFCode")));
+                Assert.Empty(Ui.Answering(() => Press(form, Keys.Control | Keys.S)));
+                Answering(() => Press(form, Keys.F4), Kind(other));
+                Assert.Equal(new object[] { reza }, Listed(form, "xPerson_"));
+                Assert.True(Ui.Find<vshRadButton>(form, "btnOk").Enabled);
+                Answering(() => Ui.Click(Ui.Find<vshRadButton>(form, "vshRadButton1")), Kind(kind));
+                Assert.Equal(new object[] { ali }, Listed(form, "xPerson_"));
+            });
+
+            Assert.Equal(1L, Db.Scalar("select count(*) from dbo.tCode where xPerson_ = @p0", ali));
+        }
+
+        [Fact]
+        public void TheMenuEntryOpensTheFormUnderTheChosenParentWhereEnterOpensThePerson()
+        {
+            int parent = Db.Code("6401", "پیش پرداخت");
+            int kind = NewKind("پیمانکار ۶۴");
+            int ali = Db.Person(kind, 31, "علی");
+            Db.Scalar("update dbo.tPerson set xPhone = '021-1234' where x_ = @p0", ali);
+            Db.Scalar("insert into dbo.tCode (xCode, xName, xParentCode_, xPerson_) values ('6401001', 'علی', @p0, @p1)", parent, ali);
+            object hasCode = null;
+            string phone = null, codes = null;
+
+            Ui.Run(() => Answering(() => Lib.ShowForms.GetForm<Lib.AutoForm>("RegPersonCode", null, null).ShowDialog(),
+                ("frmParentCode", ask => { Ui.Find<Accounting.SelectCodeNew>(ask, "cmxParentCode").SelectedValue = parent; ask.DialogResult = DialogResult.OK; }),
+                Kind(kind),
+                ("frmRegPersonCode", form => { hasCode = Listed(form, "xHasCode").Single(); form.BeginInvoke((Action)(() => { Press(form, Keys.Enter); form.Close(); })); }),
+                ("frmPerson", person => { phone = Ui.Find<TextBox>(person, "tbPhone").Text; codes = Ui.Find<TextBox>(person, "tbCodes").Text; person.Close(); })));
+
+            Assert.Equal(1, hasCode);
+            Assert.Equal("021-1234", phone);
+            Assert.Equal("6401001 (پیش پرداخت)", codes);
+        }
+
+        [Fact]
+        public void CancellingTheFirstKindClosesTheForm()
+        {
+            Ui.Run(() =>
+            {
+                var form = new frmRegPersonCode(Db.Code("6501", "سایر"));
+                Answering(form.Show, ("frmSelectPersonKind", picker => picker.Close()));
+                Assert.False(form.Visible);
+            });
         }
     }
 }
