@@ -14,7 +14,7 @@ namespace Start
         /// <summary>Whether the list opens to define a new item; the main window opens it as a plain list.</summary>
         public bool OpenToInsertMatter { get; set; }
 
-        protected override DataTable Select()
+        protected override DataTable SelectRows()
         {
             return DataTier.GetTableData("dbo.spMatterList");
         }

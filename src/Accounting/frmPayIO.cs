@@ -32,7 +32,7 @@ namespace Accounting
                 new SqlParameter("@xPeriod_", Util.xCurPeriod_), new SqlParameter("@xDate", Util.xCurDate) }.Concat(more).ToArray();
         }
 
-        protected override DataTable Select()
+        protected override DataTable SelectRows()
         {
             return Lib.DataTier.GetTableData("dbo.spPayIO_Select", Parameters());
         }

@@ -6,7 +6,7 @@ using Components;
 namespace Lib
 {
     /// <summary>
-    /// A list form: a read-only grid (dgvList) over the rows that Select returns, filled on Load and
+    /// A list form: a read-only grid (dgvList) over the rows that SelectRows returns, filled on Load and
     /// by FillAction. Enter or a double-click opens the current row through Open.
     /// </summary>
     public class frmList : frmBase
@@ -38,7 +38,7 @@ namespace Lib
         }
 
         /// <summary>The rows to list.</summary>
-        protected virtual DataTable Select() { return new DataTable(); }
+        protected virtual DataTable SelectRows() { return new DataTable(); }
 
         /// <summary>Opens the row.</summary>
         protected virtual void Open(DataRow row) { }
@@ -54,7 +54,7 @@ namespace Lib
 
         public override bool FillAction()
         {
-            dgvList.DataSource = Select();
+            dgvList.DataSource = SelectRows();
             return base.FillAction();
         }
 
