@@ -16,7 +16,7 @@ namespace Accounting
             Text = type == frmCheque.ChequeType.Received ? "چک‌های دریافتی سررسید شده" : "چک‌های پرداختی سررسید شده";
         }
 
-        protected override DataTable Select()
+        protected override DataTable SelectRows()
         {
             return Lib.DataTier.GetTableData("dbo.spChequeAlarmList", new SqlParameter("@xType", (int)type), new SqlParameter("@xDate", Util.xCurDate));
         }

@@ -23,7 +23,7 @@ namespace Accounting
             Text = "کاردکس " + text;
         }
 
-        protected override DataTable Select()
+        protected override DataTable SelectRows()
         {
             return Lib.DataTier.GetTableData("dbo.spMatterBook", new SqlParameter("@xPeriod_", Util.xCurPeriod_),
                 new SqlParameter("@xMatter_", xMatter_), new SqlParameter("@xDepot_", xDepot_));

@@ -17,7 +17,7 @@ namespace Accounting
                 Text = "فاکتورهای نهایی نشده";
         }
 
-        protected override DataTable Select()
+        protected override DataTable SelectRows()
         {
             return Lib.DataTier.GetTableData("dbo.spFactorList", new SqlParameter("@xPeriod_", Util.xCurPeriod_), new SqlParameter("@xNotFinal", notFinal));
         }

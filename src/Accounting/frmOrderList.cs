@@ -25,7 +25,7 @@ namespace Accounting
             Text += " - " + status.ToString().Replace('_', ' ');
         }
 
-        protected override DataTable Select()
+        protected override DataTable SelectRows()
         {
             return Lib.DataTier.GetTableData("dbo.spOrder_Select", new SqlParameter("@xState", status.HasValue ? (object)(int)status.Value : DBNull.Value));
         }

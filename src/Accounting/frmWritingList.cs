@@ -12,7 +12,7 @@ namespace Accounting
             InitializeComponent();
         }
 
-        protected override DataTable Select()
+        protected override DataTable SelectRows()
         {
             return Lib.DataTier.GetTableData("dbo.spArticleList", new SqlParameter("@xPeriod_", Util.xCurPeriod_), new SqlParameter("@xDraft", true));
         }
