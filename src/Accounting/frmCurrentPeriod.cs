@@ -12,7 +12,7 @@ namespace Accounting
             InitializeComponent();
         }
 
-        protected override DataTable Select()
+        protected override DataTable SelectRows()
         {
             return DataTier.GetPeriodTable();
         }
