@@ -20,6 +20,9 @@ namespace Accounting
             this.xComments = new vshDataGridViewTextBoxColumn();
             this.lblDebit = new Label();
             this.lblCredit = new Label();
+            this.cbKind = new vshComboBoxPro();
+            this.xCode_ = new DataGridViewComboBoxColumn();
+            this.btnSave = new vshRadButton();
             // 
             // tbNo, tbDate, tbKind, tbComments
             // 
@@ -33,6 +36,13 @@ namespace Accounting
             this.tbKind.Name = "tbKind";
             this.tbKind.ReadOnly = true;
             this.tbKind.Size = new Size(170, 24);
+            this.cbKind.DisplayMember = "xArticleKind_Name";
+            this.cbKind.DropDownStyle = ComboBoxStyle.DropDownList;
+            this.cbKind.Location = new Point(20, 9);
+            this.cbKind.Name = "cbKind";
+            this.cbKind.Size = new Size(170, 24);
+            this.cbKind.ValueMember = "x_";
+            this.cbKind.Visible = false;
             this.tbComments.Location = new Point(20, 40);
             this.tbComments.Name = "tbComments";
             this.tbComments.ReadOnly = true;
@@ -43,11 +53,18 @@ namespace Accounting
             this.dgvLines.AllowUserToAddRows = false;
             this.dgvLines.Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;
             this.dgvLines.AutoGenerateColumns = false;
-            this.dgvLines.Columns.AddRange(new DataGridViewColumn[] { this.xCode, this.xName, this.xDebit, this.xCredit, this.xComments });
+            this.dgvLines.Columns.AddRange(new DataGridViewColumn[] { this.xCode_, this.xCode, this.xName, this.xDebit, this.xCredit, this.xComments });
             this.dgvLines.Location = new Point(12, 72);
             this.dgvLines.Name = "dgvLines";
             this.dgvLines.ReadOnly = true;
             this.dgvLines.Size = new Size(636, 300);
+            this.xCode_.DataPropertyName = "xCode_";
+            this.xCode_.DisplayMember = "xCodeName";
+            this.xCode_.HeaderText = "حساب";
+            this.xCode_.Name = "xCode_";
+            this.xCode_.ValueMember = "x_";
+            this.xCode_.Visible = false;
+            this.xCode_.Width = 220;
             this.xCode.DataPropertyName = "xCode";
             this.xCode.HeaderText = "کد";
             this.xName.DataPropertyName = "xName";
@@ -72,6 +89,16 @@ namespace Accounting
             this.lblCredit.Name = "lblCredit";
             this.lblCredit.Size = new Size(120, 24);
             // 
+            // btnSave: a new voucher only
+            // 
+            this.btnSave.Anchor = AnchorStyles.Bottom | AnchorStyles.Left;
+            this.btnSave.Location = new Point(12, 378);
+            this.btnSave.Name = "btnSave";
+            this.btnSave.Size = new Size(90, 28);
+            this.btnSave.Text = "ذخیره";
+            this.btnSave.Visible = false;
+            this.btnSave.Click += new System.EventHandler(this.btnSave_Click);
+            // 
             // frmWriting
             // 
             this.ClientSize = new Size(660, 412);
@@ -82,7 +109,7 @@ namespace Accounting
                 new Label { Text = "شرح :", Location = new Point(580, 43), AutoSize = true },
                 new Label { Text = "جمع بدهکار :", Location = new Point(565, 383), AutoSize = true, Anchor = AnchorStyles.Bottom | AnchorStyles.Right },
                 new Label { Text = "جمع بستانکار :", Location = new Point(315, 383), AutoSize = true, Anchor = AnchorStyles.Bottom | AnchorStyles.Right },
-                this.tbNo, this.tbDate, this.tbKind, this.tbComments, this.dgvLines, this.lblDebit, this.lblCredit });
+                this.tbNo, this.tbDate, this.tbKind, this.tbComments, this.dgvLines, this.lblDebit, this.lblCredit, this.cbKind, this.btnSave });
             this.Name = "frmWriting";
             this.Text = "سند حسابداری";
         }
@@ -99,5 +126,8 @@ namespace Accounting
         private vshDataGridViewTextBoxColumn xComments;
         private Label lblDebit;
         private Label lblCredit;
+        private vshComboBoxPro cbKind;
+        private DataGridViewComboBoxColumn xCode_;
+        private vshRadButton btnSave;
     }
 }
