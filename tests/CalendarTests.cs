@@ -67,7 +67,7 @@ namespace Start.Tests
                 Ui.Find<TextBox>(form, "tbComments").Text = "واریز به بانک";
                 Ui.Find<vshComboBoxPro>(form, "cbKind").SelectedValue = 2;
                 var lines = (DataTable)Ui.Find<vshDataGridView>(form, "dgvLines").DataSource;
-                lines.Rows.Add(bank, 700L, 0L, "واریز");
+                lines.Rows.Add("1512 - بانک", 700L, 0L, "واریز");
                 lines.Rows.Add(null, 0L, 500L, null);
                 Assert.Equal("500", Ui.Find<Label>(form, "lblCredit").Text);
                 var save = Ui.Find<vshRadButton>(form, "btnSave");
@@ -75,7 +75,7 @@ namespace Start.Tests
                 Assert.Equal(new[] { "تاریخ سند باید در دوره مالی جاری باشد." }, Ui.Answering(() => Ui.Click(save)));
                 Ui.Find<TextBox>(form, "tbDate").Text = "1390/05/05";
                 Assert.Equal(new[] { "سند ردیفی ندارد یا کد حساب ردیفی وارد نشده است." }, Ui.Answering(() => Ui.Click(save)));
-                lines.Rows[1]["xCode_"] = cash;
+                lines.Rows[1]["xCodeName"] = "1511 - صندوق";
                 Assert.Equal(new[] { "سند تراز نیست: جمع بدهکار با جمع بستانکار برابر نیست." }, Ui.Answering(() => Ui.Click(save)));
                 Assert.False(form.IsDisposed);
 
@@ -87,7 +87,8 @@ namespace Start.Tests
 
             Assert.Equal(2L, Db.Scalar("select count(*) from dbo.tArticle where xPeriod_ = @p0", period));
             int saved = (int)Db.Scalar("select x_ from dbo.tArticle where xPeriod_ = @p0 and xNo = 8 and xTempNo = 8 and xDate = '1390/05/05' and xArticleKind_ = 2 and xComments = 'واریز به بانک'", period);
-            Assert.Equal(2L, Db.Scalar("select count(*) from dbo.tArticleDetails where xArticle_ = @p0 and xDebit + xCredit = 700", saved));
+            Assert.Equal(1L, Db.Scalar("select count(*) from dbo.tArticleDetails where xArticle_ = @p0 and xCode_ = @p1 and xDebit = 700 and xComments = 'واریز'", saved, bank));
+            Assert.Equal(1L, Db.Scalar("select count(*) from dbo.tArticleDetails where xArticle_ = @p0 and xCode_ = @p1 and xCredit = 700", saved, cash));
         }
     }
 }

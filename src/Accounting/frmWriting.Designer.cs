@@ -21,7 +21,7 @@ namespace Accounting
             this.lblDebit = new Label();
             this.lblCredit = new Label();
             this.cbKind = new vshComboBoxPro();
-            this.xCode_ = new DataGridViewComboBoxColumn();
+            this.xCodeName = new DataGridViewComboBoxColumn();
             this.btnSave = new vshRadButton();
             // 
             // tbNo, tbDate, tbKind, tbComments
@@ -53,18 +53,18 @@ namespace Accounting
             this.dgvLines.AllowUserToAddRows = false;
             this.dgvLines.Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;
             this.dgvLines.AutoGenerateColumns = false;
-            this.dgvLines.Columns.AddRange(new DataGridViewColumn[] { this.xCode_, this.xCode, this.xName, this.xDebit, this.xCredit, this.xComments });
+            this.dgvLines.Columns.AddRange(new DataGridViewColumn[] { this.xCodeName, this.xCode, this.xName, this.xDebit, this.xCredit, this.xComments });
             this.dgvLines.Location = new Point(12, 72);
             this.dgvLines.Name = "dgvLines";
             this.dgvLines.ReadOnly = true;
             this.dgvLines.Size = new Size(636, 300);
-            this.xCode_.DataPropertyName = "xCode_";
-            this.xCode_.DisplayMember = "xCodeName";
-            this.xCode_.HeaderText = "حساب";
-            this.xCode_.Name = "xCode_";
-            this.xCode_.ValueMember = "x_";
-            this.xCode_.Visible = false;
-            this.xCode_.Width = 220;
+            this.xCodeName.DataPropertyName = "xCodeName";
+            this.xCodeName.DisplayMember = "xCodeName";
+            this.xCodeName.HeaderText = "حساب";
+            this.xCodeName.Name = "xCodeName";
+            this.xCodeName.ValueMember = "xCodeName";
+            this.xCodeName.Visible = false;
+            this.xCodeName.Width = 220;
             this.xCode.DataPropertyName = "xCode";
             this.xCode.HeaderText = "کد";
             this.xName.DataPropertyName = "xName";
@@ -127,7 +127,7 @@ namespace Accounting
         private Label lblDebit;
         private Label lblCredit;
         private vshComboBoxPro cbKind;
-        private DataGridViewComboBoxColumn xCode_;
+        private DataGridViewComboBoxColumn xCodeName;
         private vshRadButton btnSave;
     }
 }

@@ -34,13 +34,14 @@ namespace Accounting
             InitializeComponent();
             tbDate.Text = Util.xCurDate;
             tbDate.ReadOnly = tbComments.ReadOnly = dgvLines.ReadOnly = tbKind.Visible = xCode.Visible = xName.Visible = false;
-            cbKind.Visible = xCode_.Visible = btnSave.Visible = dgvLines.AllowUserToAddRows = true;
+            cbKind.Visible = xCodeName.Visible = btnSave.Visible = dgvLines.AllowUserToAddRows = true;
             cbKind.DataSource = DataTier.GetTableData("dbo.spArticleKind_Combo", CommandType.StoredProcedure);
+            // A line holds its code as "number - name", the text that the code column shows; Save finds the code by it.
             var codes = DataTier.GetTableData("dbo.spCode_Combo", CommandType.StoredProcedure);
             codes.Columns.Add("xCodeName", typeof(string), "xCode + ' - ' + xName");
-            xCode_.DataSource = codes;
+            xCodeName.DataSource = codes;
             var lines = new DataTable();
-            lines.Columns.Add("xCode_", typeof(int));
+            lines.Columns.Add("xCodeName", typeof(string));
             lines.Columns.Add("xDebit", typeof(long)).DefaultValue = 0L;
             lines.Columns.Add("xCredit", typeof(long)).DefaultValue = 0L;
             lines.Columns.Add("xComments", typeof(string));
@@ -77,10 +78,10 @@ namespace Accounting
         {
             dgvLines.EndEdit();
             BindingContext[dgvLines.DataSource].EndCurrentEdit();
-            var lines = ((DataTable)dgvLines.DataSource).Select().Where(r => r["xCode_"] != DBNull.Value || Amount(r, "xDebit") != 0 || Amount(r, "xCredit") != 0).ToArray();
+            var lines = ((DataTable)dgvLines.DataSource).Select().Where(r => r["xCodeName"] != DBNull.Value || Amount(r, "xDebit") != 0 || Amount(r, "xCredit") != 0).ToArray();
             if (tbDate.Text.Length != 10 || string.CompareOrdinal(tbDate.Text, Util.xCurPeriodStartDate) < 0 || string.CompareOrdinal(tbDate.Text, Util.xCurPeriodEndDate) > 0)
                 MsgLib.Alarm("تاریخ سند باید در دوره مالی جاری باشد.");
-            else if (lines.Length == 0 || lines.Any(r => r["xCode_"] == DBNull.Value))
+            else if (lines.Length == 0 || lines.Any(r => r["xCodeName"] == DBNull.Value))
                 MsgLib.Alarm("سند ردیفی ندارد یا کد حساب ردیفی وارد نشده است.");
             else if (lines.Sum(r => Amount(r, "xDebit")) != lines.Sum(r => Amount(r, "xCredit")))
                 MsgLib.Alarm("سند تراز نیست: جمع بدهکار با جمع بستانکار برابر نیست.");
@@ -91,7 +92,7 @@ namespace Accounting
             }
         }
 
-        /// <summary>Stores the voucher in the current period with the next number, and its lines, at once; returns its number.</summary>
+        /// <summary>Stores the voucher in the current period with the next number, and its lines (on the codes picked by name), at once; returns its number.</summary>
         private int Save(DataRow[] lines)
         {
             using (var connection = new SqlConnection(Lib.Datum.Organ.GetConnectionStr()))
@@ -107,8 +108,9 @@ namespace Accounting
                         x_ = article.GetInt32(0);
                         xNo = article.GetInt32(1);
                     }
+                    var codes = ((DataTable)xCodeName.DataSource).AsEnumerable();
                     foreach (var line in lines)
-                        Procedure(connection, transaction, "dbo.spArticleDetails_Insert", new SqlParameter("@xArticle_", x_), new SqlParameter("@xCode_", line["xCode_"]),
+                        Procedure(connection, transaction, "dbo.spArticleDetails_Insert", new SqlParameter("@xArticle_", x_), new SqlParameter("@xCode_", codes.First(c => c["xCodeName"].Equals(line["xCodeName"]))["x_"]),
                             new SqlParameter("@xDebit", Amount(line, "xDebit")), new SqlParameter("@xCredit", Amount(line, "xCredit")), new SqlParameter("@xComments", line["xComments"])).ExecuteNonQuery();
                     transaction.Commit();
                     return xNo;
