@@ -2,6 +2,9 @@ using System.Configuration;
 using System.Data;
 using System.Data.SqlClient;
 using System.Linq;
+using System.Net;
+using System.Net.Sockets;
+using System.Windows.Forms;
 using Lib.ds;
 
 namespace Lib
@@ -41,6 +44,40 @@ namespace Lib
             Util.xCurDate = DataTier.GetTableData("dbo.spGetShamsiDate", CommandType.Text).Rows[0]["xDate"].ToString();
             SetPeriod(row["xPeriod_"] == System.DBNull.Value ? 0 : (int)row["xPeriod_"]);
             return true;
+        }
+
+        /// <summary>True once the program leaves through ApplicationExit: its windows then close without their closing questions.</summary>
+        public static bool IsRestarting { get; private set; }
+
+        /// <summary>Leaves the program at once (a cancelled sign-in or unlock): every window closes and the program ends.</summary>
+        public static void ApplicationExit()
+        {
+            IsRestarting = true;
+            Application.Exit();
+        }
+
+        /// <summary>Whether the database server named in the settings is this machine.</summary>
+        public static bool IsThisServer()
+        {
+            string host = CrdBase.Server.Split(',', '\\')[0];
+            if (host == "." || host == "(local)")
+                return true;
+            try
+            {
+                var local = Dns.GetHostAddresses(Dns.GetHostName());
+                return Dns.GetHostAddresses(host).Any(a => IPAddress.IsLoopback(a) || local.Contains(a));
+            }
+            catch (SocketException)
+            {
+                return false;
+            }
+        }
+
+        /// <summary>The host's IPv4 address, or "" when it has none.</summary>
+        public static string GetLocalIP(string hostName)
+        {
+            var address = Dns.GetHostAddresses(hostName).FirstOrDefault(a => a.AddressFamily == AddressFamily.InterNetwork);
+            return address == null ? "" : address.ToString();
         }
 
         /// <summary>Makes the period current: its id, dates, name and closed flag. A period that does not exist leaves it unknown.</summary>
