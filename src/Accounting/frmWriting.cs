@@ -35,9 +35,9 @@ namespace Accounting
             tbDate.Text = Util.xCurDate;
             tbDate.ReadOnly = tbComments.ReadOnly = dgvLines.ReadOnly = tbKind.Visible = xCode.Visible = xName.Visible = false;
             cbKind.Visible = xCodeName.Visible = btnSave.Visible = dgvLines.AllowUserToAddRows = true;
-            cbKind.DataSource = DataTier.GetTableData("dbo.spArticleKind_Combo", CommandType.StoredProcedure);
+            cbKind.DataSource = Lib.DataTier.GetTableData("dbo.spArticleKind_Combo", CommandType.StoredProcedure);
             // A line holds its code as "number - name", the text that the code column shows; Save finds the code by it.
-            var codes = DataTier.GetTableData("dbo.spCode_Combo", CommandType.StoredProcedure);
+            var codes = Lib.DataTier.GetTableData("dbo.spCode_Combo", CommandType.StoredProcedure);
             codes.Columns.Add("xCodeName", typeof(string), "xCode + ' - ' + xName");
             xCodeName.DataSource = codes;
             var lines = new DataTable();
