@@ -73,9 +73,10 @@ case "${1:-}" in
     test)
         setup
         database tests/App.config recreate
+        dotnet build tests/Start.Tests.csproj -nologo -v q
         price_service
         set +e
-        output=$(xvfb-run -a dotnet test tests/Start.Tests.csproj -nologo 2>&1)
+        output=$(xvfb-run -a dotnet test tests/Start.Tests.csproj -nologo --no-build 2>&1)
         status=$?
         set -e
         echo "$output"

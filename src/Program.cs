@@ -5,14 +5,16 @@ namespace Start
 {
     static class Program
     {
+        /// <summary>The sign-in, then the main window.</summary>
         [STAThread]
         static void Main()
         {
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
-#if MAIN_WINDOW // frmMain joins the build, and this line with it, in the issue that completes it.
+            using (var login = new frmLogin())
+                if (login.ShowDialog() != DialogResult.OK)
+                    return;
             Application.Run(new frmMain());
-#endif
         }
     }
 }

@@ -68,6 +68,33 @@ namespace Start.Tests
             return messages;
         }
 
+        /// <summary>Runs open, which shows dialogs, and runs each step in turn on the dialog that comes on top next.</summary>
+        public static void Dialogs(Action open, params Action<Form>[] steps)
+        {
+            int next = 0;
+            Form handled = null;
+            ExceptionDispatchInfo failure = null;
+            using (var timer = new System.Windows.Forms.Timer { Interval = 50 })
+            {
+                timer.Tick += (s, e) =>
+                {
+                    var top = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Modal && f.Visible);
+                    if (top == null || top == handled || next == steps.Length)
+                        return;
+                    handled = top;
+                    var step = steps[next++];
+                    top.BeginInvoke((Action)(() =>
+                    {
+                        try { step(top); }
+                        catch (Exception x) { failure = failure ?? ExceptionDispatchInfo.Capture(x); next = steps.Length; top.Close(); }
+                    }));
+                };
+                timer.Start();
+                open();
+            }
+            failure?.Throw();
+        }
+
         /// <summary>Clicks a control as the mouse would.</summary>
         public static void Click(Control control)
         {

@@ -2,7 +2,6 @@ using System;
 using System.Data;
 using System.Linq;
 using System.Reflection;
-using System.Runtime.ExceptionServices;
 using System.Windows.Forms;
 using Components;
 using Lib;
@@ -12,33 +11,6 @@ namespace Start.Tests
 {
     public class MatterStockTests
     {
-        /// <summary>Runs open, which shows dialogs, and runs each step in turn on the dialog that comes on top next.</summary>
-        private static void Dialogs(Action open, params Action<Form>[] steps)
-        {
-            int next = 0;
-            Form handled = null;
-            ExceptionDispatchInfo failure = null;
-            using (var timer = new Timer { Interval = 50 })
-            {
-                timer.Tick += (s, e) =>
-                {
-                    var top = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Modal && f.Visible);
-                    if (top == null || top == handled || next == steps.Length)
-                        return;
-                    handled = top;
-                    var step = steps[next++];
-                    top.BeginInvoke((Action)(() =>
-                    {
-                        try { step(top); }
-                        catch (Exception x) { failure = failure ?? ExceptionDispatchInfo.Capture(x); next = steps.Length; top.Close(); }
-                    }));
-                };
-                timer.Start();
-                open();
-            }
-            failure?.Throw();
-        }
-
         private static void Key(Control control, string method, params object[] args)
         {
             control.GetType().GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(control, args);
@@ -82,7 +54,7 @@ namespace Start.Tests
             object[][] stock = null;
             string title = null;
 
-            Ui.Run(() => Dialogs(() =>
+            Ui.Run(() => Ui.Dialogs(() =>
             {
                 Form list = ShowForms.GetForm("frmMatterList", null);
                 list.GetType().GetProperty("OpenToInsertMatter").SetValue(list, false, null);
@@ -129,7 +101,7 @@ namespace Start.Tests
             Ui.Run(() =>
             {
                 var stockForm = new frmMatterRemainInDepot(item, "کابل");
-                Dialogs(() => stockForm.ShowDialog(), depots =>
+                Ui.Dialogs(() => stockForm.ShowDialog(), depots =>
             {
                 var navigator = Ui.Find<vshNavigator>(depots, "vshNavigator1");
                 foreach (var key in new[] { Keys.Down, Keys.Up })
