@@ -82,8 +82,13 @@ namespace Start.Tests
                 var main = Open();
                 Item(main, "مرتب سازی شماره فاکتور").PerformClick();
                 Pump();
-                var tab = (Telerik.WinControls.UI.Docking.HostWindow)Field<Telerik.WinControls.UI.Docking.RadDock>(main, "radDock1").ActiveWindow;
+                var dock = Field<Telerik.WinControls.UI.Docking.RadDock>(main, "radDock1");
+                var tab = (Telerik.WinControls.UI.Docking.HostWindow)dock.ActiveWindow;
                 Assert.IsType<frmFactorEnumeration>(tab.Content);
+                tab.Close();
+                Pump();
+                Assert.Null(dock.ActiveWindow);
+                Assert.True(tab.Content.IsDisposed);
                 Registery.UserRecord[Registery.UR.xInDockWindow] = "0";
                 Assert.Equal(new[] { "فهرست اسناد ناقص" }, Ui.Answering(() => Item(main, "فهرست اسناد ناقص").PerformClick(), DialogResult.Cancel));
             });
@@ -130,6 +135,8 @@ namespace Start.Tests
             Db.FactorLine(Db.Factor(1, 1, 1701, "1405/01/10"), matter, depot, 4, 1000);
             Db.FactorLine(Db.Factor(1, 1, 1702, "1405/01/11"), matter, depot, 4, 2000);
             int sale = Db.FactorLine(Db.Factor(1, 2, 1701, "1405/01/12"), matter, depot, 2, 5000);
+            int cash = Db.Code("1704", "صندوق عملیات");
+            Db.Line(Db.Article(1, 1704, "1405/01/12"), cash, 7000, 2000);
             Ui.Run(() =>
             {
                 var main = Open();
@@ -139,6 +146,10 @@ namespace Start.Tests
                     Application.OpenForms.Cast<Form>().Where(f => f is Accounting.frmPayIO || f is Accounting.frmArticleMrg).Select(f => f.Text));
                 Item(main, "محاسبه قیمت تمام شده کالا").PerformClick();
                 Assert.Equal(1500L, Db.Scalar("select xFinishedPrice from dbo.tFactorDetails where x_ = @p0", sale));
+                Item(main, "به روز رسانی اسناد انبار").PerformClick();
+                Assert.Equal(3L, Db.Scalar("select count(*) from dbo.tDepotArticle where xDepot_ = @p0", depot));
+                Item(main, "به روز رسانی مانده حسابها").PerformClick();
+                Assert.Equal(5000L, Db.Scalar("select xRemain from dbo.tCodeFlow where xPeriod_ = 1 and xCode_ = @p0", cash));
                 Assert.Equal(new[] { "فهرست کالاها" }, Ui.Answering(() => Item(main, "فهرست کالاها").PerformClick()));
                 Assert.Contains("فعالسازی", Ui.Answering(() => Item(main, "فعال سازی").PerformClick(), DialogResult.Cancel).Single());
                 Assert.Contains("نسخه نمایشی", main.Text);

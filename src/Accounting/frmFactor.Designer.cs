@@ -52,17 +52,18 @@ namespace Accounting
             this.dgvLines.Columns["xAmount"].DefaultCellStyle.Format = "#,0.###";
             this.dgvLines.Columns["xPrice"].DefaultCellStyle.Format = this.dgvLines.Columns["xPriceSum"].DefaultCellStyle.Format = "#,0";
             // 
-            // the totals
+            // the totals, placed once the form has its size, as they keep to its bottom right
             // 
-            int x = 540;
+            this.ClientSize = new Size(660, 412);
+            int x = 580;
             foreach (var total in new[] { (this.lblSum, "lblSum", "جمع :"), (this.lblDiscount, "lblDiscount", "تخفیف :"), (this.lblTax, "lblTax", "مالیات :"), (this.lblFinal, "lblFinal", "مبلغ نهایی :") })
             {
                 total.Item1.Name = total.Item2;
                 total.Item1.Anchor = AnchorStyles.Bottom | AnchorStyles.Right;
-                total.Item1.Location = new Point(x - 85, 375);
-                total.Item1.Size = new Size(85, 24);
-                this.Controls.Add(new Label { Text = total.Item3, Location = new Point(x, 378), AutoSize = true, Anchor = AnchorStyles.Bottom | AnchorStyles.Right });
-                x -= 170;
+                total.Item1.Location = new Point(x - 85, 378);
+                total.Item1.Size = new Size(85, 20);
+                this.Controls.Add(new Label { Text = total.Item3, Location = new Point(x, 378), Size = new Size(70, 20), Anchor = AnchorStyles.Bottom | AnchorStyles.Right });
+                x -= 160;
             }
             // 
             // btnWebOrder
@@ -76,7 +77,6 @@ namespace Accounting
             // 
             // frmFactor
             // 
-            this.ClientSize = new Size(660, 412);
             this.Controls.AddRange(new Control[] {
                 new Label { Text = "نوع :", Location = new Point(580, 12), AutoSize = true },
                 new Label { Text = "شماره :", Location = new Point(390, 12), AutoSize = true },

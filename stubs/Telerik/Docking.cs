@@ -58,10 +58,12 @@ namespace Telerik.WinControls.UI.Docking
         private MdiClient watched;
         private bool autoDetectMdiChildren;
 
+        /// <summary>A double-click on a tab closes its window, as the close button of a tab does.</summary>
         public RadDock()
         {
             Controls.Add(tabs);
             tabs.SelectedIndexChanged += (s, e) => RaiseActiveWindowChanged();
+            tabs.MouseDoubleClick += (s, e) => { if (ActiveWindow != null) ActiveWindow.Close(); };
         }
 
         public event DockWindowEventHandler ActiveWindowChanged;
