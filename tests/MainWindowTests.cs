@@ -199,12 +199,13 @@ namespace Start.Tests
             Ui.Run(() =>
             {
                 var main = Open();
+                Pump(1500);
                 var count = Lib.DataTier.GetTableData("dbo.spOrder_Count").Rows[0];
                 Assert.Equal(count["xNew"] + " عدد", Label(main, "linkLabel3"));
                 Assert.Equal(count["xNotPaid"] + " عدد", Label(main, "linkLabel4"));
                 Db.Scalar("insert into dbo.tOrder (xDate, xCustomer, xSum) values ('1405/02/02', 'مشتری وب', 2000) returning x_");
-                Assert.Equal(new[] { "سفارشات وب" }, Ui.Answering(() => Field<LinkLabel>(main, "linkLabel3").Links[0].LinkData = Invoke(main, "linkLabel3_LinkClicked")));
-                Pump();
+                Assert.Equal(new[] { "سفارشات وب" }, Ui.Answering(() => Invoke(main, "linkLabel3_LinkClicked")));
+                Pump(1500);
                 Assert.Equal((int)count["xNew"] + 1 + " عدد", Label(main, "linkLabel3"));
             });
         }
@@ -272,6 +273,7 @@ namespace Start.Tests
             {
                 var main = Open();
                 Ui.Dialogs(() => Field<Button>(main, "btnChangeUser").PerformClick(), login => SignIn(login, "clerk2", "c2"));
+                Pump();
                 Assert.True(main.Visible);
                 Assert.Equal("کاربر جاری: حسابدار ، کارمند", Field<Telerik.WinControls.UI.RadLabelElement>(main, "lblCurUser").Text);
                 Assert.False(Item(main, "فهرست اسناد ناقص").Available);
@@ -294,6 +296,7 @@ namespace Start.Tests
                 Assert.Equal(AssemblyInf.AssemblyVersion, Db.Scalar("select xValue from dbo._registry where xRegister_name = 'xDBVersion'"));
                 Login.SignIn("admin", "admin");
                 ShareVar.ReloadfrmMain();
+                Pump();
                 Assert.Equal("نسخه پایگاه: " + AssemblyInf.AssemblyVersion, Field<Telerik.WinControls.UI.RadLabelElement>(main, "lblDbVersion").Text);
             });
         }
@@ -307,6 +310,7 @@ namespace Start.Tests
                 var main = Open();
                 Registery.UserRecord[Registery.UR.xFavoriteVisible] = "0";
                 ShareVar.ReloadfrmMain();
+                Pump();
                 Assert.Equal(new[] { "آیا از اطلاعات برنامه، فایل پشتیبان ایجاد شود؟" }, Ui.Answering(main.Close, DialogResult.Cancel));
                 Assert.True(main.Visible);
             });
