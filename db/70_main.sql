@@ -38,7 +38,7 @@ insert into dbo.tMenu (x_, xMenu, xParent_, xLevel, xRow, xMenuName, xIsParent) 
     (205, 1, null, 1, 5, 'تولید', true),
     (100, 1, null, 1, 6, 'سیستم', true);
 insert into dbo.tMenu (x_, xMenu, xParent_, xLevel, xRow, xMenuName, xAction_)
-select 1000 + row_number() over (), 1, p, 2, row_number() over (partition by p), n, a from (values
+select 1000 + k, 1, p, 2, row_number() over (partition by p order by k), n, a from (select row_number() over () k, * from (values
     (202, 'سند حسابداری جدید', 1500), (202, 'مدیریت اسناد', 1312), (202, 'اسناد موقت', 1201), (202, 'فهرست اسناد ناقص', 1),
     (202, 'ترکیب کدها', 2), (202, 'درج کد تفضیل', 1000), (202, 'تقویم', 11), (202, '-', 0), (202, 'به روز رسانی مانده حسابها', 1304),
     (200, 'پنجره‌های فروش، خرید، پرداخت و دریافت', 1300), (200, 'فروش، خرید، پرداخت و دریافت', 1311), (200, 'مرتب سازی شماره فاکتور', 700),
@@ -51,7 +51,7 @@ select 1000 + row_number() over (), 1, p, 2, row_number() over (partition by p),
     (100, '-', 0), (100, 'صفحه کلید فارسی', 6), (100, 'دستیار', 7), (100, 'تنظیمات پنل وب', 1401), (100, '-', 0),
     (100, 'فعال سازی', 1308), (100, 'ماشین حساب', 1305), (100, 'راهنما', 1306), (100, 'درباره برنامه', 1309),
     (100, 'به روز رسانی برنامه', 1307), (100, 'پشتیبانی از راه دور', 1310)
-) as item (p, n, a);
+) as item (p, n, a)) as numbered;
 
 -- The items of menu xMenu that the edition may use; -2 (and 0) is any edition.
 create function dbo._Menu(xMenu int, xEdition int)
