@@ -69,8 +69,7 @@ namespace Start.Tests
                 var form = Open(72, "1403/04/01", "1403/04/31");
                 var grid = Ui.Find<vshDataGridView>(form, "dgvRequest");
                 grid.Focus();
-                typeof(DataGridView).GetMethod("ProcessDataGridViewKey", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
-                    .Invoke(grid, new object[] { new KeyEventArgs(Keys.Enter) });
+                Ui.PressEnter(grid);
 
                 var voucher = Application.OpenForms.OfType<Accounting.frmWriting>().Single();
                 Assert.Equal("15", Ui.Find<TextBox>(voucher, "tbNo").Text);

@@ -76,8 +76,7 @@ namespace Start.Tests
                 var form = Open(78, 2, "1403/09/01", "1403/09/30");
                 var grid = Ui.Find<vshDataGridView>(form, "dgvRequest");
                 grid.Focus();
-                typeof(DataGridView).GetMethod("ProcessDataGridViewKey", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
-                    .Invoke(grid, new object[] { new KeyEventArgs(Keys.Enter) });
+                Ui.PressEnter(grid);
 
                 var invoice = Application.OpenForms.OfType<Accounting.frmFactor>().Single();
                 Assert.Equal("31", Ui.Find<TextBox>(invoice, "tbNo").Text);

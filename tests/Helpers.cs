@@ -95,6 +95,12 @@ namespace Start.Tests
             failure?.Throw();
         }
 
+        /// <summary>Presses Enter on the grid's current row, as the keyboard would.</summary>
+        public static void PressEnter(DataGridView grid)
+        {
+            typeof(DataGridView).GetMethod("ProcessDataGridViewKey", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(grid, new object[] { new KeyEventArgs(Keys.Enter) });
+        }
+
         /// <summary>Clicks a control as the mouse would.</summary>
         public static void Click(Control control)
         {

@@ -19,7 +19,7 @@ namespace Start.Tests
         private static void Enter(DataGridView grid, int row)
         {
             grid.CurrentCell = grid.Rows[row].Cells[0];
-            typeof(DataGridView).GetMethod("ProcessDataGridViewKey", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(grid, new object[] { new KeyEventArgs(Keys.Enter) });
+            Ui.PressEnter(grid);
         }
 
         private static object[][] Rows(DataGridView grid, params string[] columns)

@@ -37,7 +37,7 @@ namespace Start.Tests
             {
                 var grid = Ui.Find<vshDataGridView>(picker, "dgvList");
                 grid.CurrentCell = grid.Rows.Cast<DataGridViewRow>().Single(r => (int)((DataRowView)r.DataBoundItem)["x_"] == kind).Cells[0];
-                typeof(DataGridView).GetMethod("ProcessDataGridViewKey", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(grid, new object[] { new KeyEventArgs(Keys.Enter) });
+                Ui.PressEnter(grid);
             });
         }
 

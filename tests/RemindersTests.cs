@@ -23,7 +23,7 @@ namespace Start.Tests
         {
             var grid = Ui.Find<vshDataGridView>(list, "dgvList");
             grid.Focus();
-            typeof(DataGridView).GetMethod("ProcessDataGridViewKey", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(grid, new object[] { new KeyEventArgs(Keys.Enter) });
+            Ui.PressEnter(grid);
         }
 
         [Fact]

@@ -26,7 +26,7 @@ namespace Start.Tests
         {
             var grid = Ui.Find<vshDataGridView>(form, "dgvList");
             grid.CurrentCell = grid.Rows[System.Array.IndexOf(Listed(form), order)].Cells[0];
-            typeof(DataGridView).GetMethod("ProcessDataGridViewKey", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(grid, new object[] { new KeyEventArgs(Keys.Enter) });
+            Ui.PressEnter(grid);
         }
 
         [Fact]
