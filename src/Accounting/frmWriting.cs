@@ -16,14 +16,14 @@ namespace Accounting
         public frmWriting(int x_)
         {
             InitializeComponent();
-            foreach (DataRow article in Select("dbo.spArticle_Select", x_).Rows)
+            foreach (DataRow article in Lib.DataTier.GetTableData("dbo.spArticle_Select", new SqlParameter("@xArticle_", x_)).Rows)
             {
                 tbNo.Text = article["xNo"].ToString();
                 tbDate.Text = article["xDate"].ToString();
                 tbKind.Text = article["xArticleKind_Name"].ToString();
                 tbComments.Text = article["xComments"].ToString();
             }
-            var lines = Select("dbo.spArticleDetails_Select", x_);
+            var lines = Lib.DataTier.GetTableData("dbo.spArticleDetails_Select", new SqlParameter("@xArticle_", x_));
             dgvLines.DataSource = lines;
             ShowTotals(lines);
         }
@@ -51,15 +51,6 @@ namespace Accounting
             dgvLines.DataSource = lines;
             ShowTotals(lines);
             ControlArray.AddRange(new System.Windows.Forms.Control[] { tbDate, cbKind, tbComments, dgvLines });
-        }
-
-        private static DataTable Select(string procedure, int xArticle_)
-        {
-            var adapter = new SqlDataAdapter(new SqlCommand(procedure, new SqlConnection()) { CommandType = CommandType.StoredProcedure });
-            adapter.SelectCommand.Parameters.Add(new SqlParameter("@xArticle_", SqlDbType.Int));
-            var table = new DataTable();
-            Lib.Datum.Transmit.Fill(adapter, table, xArticle_);
-            return table;
         }
 
         private static long Amount(DataRow line, string column)
