@@ -227,7 +227,7 @@ namespace Start
                 int master = (int)ror["xMaster_"];
                 // A null xMatter_ is passed as -1, while xMaster_ must never be null.
                 int matter = ror["xMatter_"] != DBNull.Value ? (int)ror["xMatter_"] : -1;
-                if (ror["xKind"].ToString() == "F") ShowForms.Showfactor(master, -2); else ShowForms.ShowArticle(master);
+                ShowDialog.CallParentFormInMatterFlow(master, ror["xKind"].ToString(), matter);
             }
         }
     }

@@ -9,6 +9,8 @@ namespace Start
         [STAThread]
         static void Main()
         {
+            // An exception of the UI thread is told to the user, who goes on, as on Windows.
+            Application.ThreadException += (sender, e) => Lib.Error.Handle(null, e.Exception);
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
             using (var login = new frmLogin())

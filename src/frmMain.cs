@@ -771,10 +771,11 @@ namespace Start
                         if ((int)DataRow["xCtrl"] == 1) KeyString += "CTRL + ";
                         if ((int)DataRow["xSHIFT"] == 1) KeyString += "SHIFT + ";
                         if ((int)DataRow["xAlt"] == 1) KeyString += "ALT + ";
-                        // The flags and the Keys value build the displayed text. For example,
-                        // xCtrl=1, xAlt=1, xKey=F5 gives "CTRL + ALT + F5". This string is only
-                        // displayed and binds no key.
+                        // The flags and the Keys value build the displayed text and the key. For
+                        // example, xCtrl=1, xAlt=1, xKey=F5 gives "CTRL + ALT + F5", and pressing
+                        // it clicks the item, also while a form is open as a tab.
                         KeyString += Enum.GetName(typeof(Keys), (int)DataRow["xKey"]);
+                        y.ShortcutKeys = (Keys)(int)DataRow["xKey"] | ((int)DataRow["xCtrl"] == 1 ? Keys.Control : 0) | ((int)DataRow["xSHIFT"] == 1 ? Keys.Shift : 0) | ((int)DataRow["xAlt"] == 1 ? Keys.Alt : 0);
                         y.ShortcutKeyDisplayString = KeyString;
                         y.ShowShortcutKeys = true;
                     }

@@ -95,6 +95,21 @@ namespace Start.Tests
         }
 
         [Fact]
+        public void AShortcutKeyClicksItsMenuItemAlsoWhileAFormIsOpenAsATab()
+        {
+            Ui.Run(() =>
+            {
+                var main = Open();
+                Item(main, "مرتب سازی شماره فاکتور").PerformClick();
+                Pump();
+                var dock = Field<Telerik.WinControls.UI.Docking.RadDock>(main, "radDock1");
+                var focused = ((Form)((Telerik.WinControls.UI.Docking.HostWindow)dock.ActiveWindow).Content).ActiveControl;
+                var key = Message.Create(focused.Handle, 0x100, (IntPtr)Keys.F3, IntPtr.Zero);
+                Assert.Equal(new[] { "فهرست کالاها" }, Ui.Answering(() => focused.PreProcessMessage(ref key), DialogResult.Cancel));
+            });
+        }
+
+        [Fact]
         public void AUserSeesOnlyTheActionsGrantedAndIsToldWhenOpeningAnother()
         {
             int clerk = (int)Db.Scalar("insert into dbo.tUser (xUserName, xPassword, xFullName, xPeriod_) values ('clerk1', 'c1', 'کارمند', 1) returning x_");

@@ -114,6 +114,16 @@ namespace Start.Tests
             });
         }
 
+        /// <summary>Double-clicks the first row's header as the mouse does: down, up, double-click, up.</summary>
+        private static void DoubleClickRowHeader(DataGridView grid)
+        {
+            var row = grid.GetRowDisplayRectangle(0, true);
+            var at = (System.IntPtr)((row.Top + 5) << 16 | (row.Left + 5));
+            var wndProc = typeof(Control).GetMethod("WndProc", BindingFlags.NonPublic | BindingFlags.Instance);
+            foreach (int message in new[] { 0x201, 0x202, 0x203, 0x202 })
+                wndProc.Invoke(grid, new object[] { Message.Create(grid.Handle, message, (System.IntPtr)1, at) });
+        }
+
         [Fact]
         public void DoubleClickingARowHeaderOpensTheInvoiceOrTheVoucherTheLineComesFrom()
         {
@@ -126,14 +136,12 @@ namespace Start.Tests
                 var third = Click(second, chain.Sale);
                 Click(third, chain.Receipt);
 
-                var doubleClick = typeof(DataGridView).GetMethod("OnRowHeaderMouseDoubleClick", BindingFlags.NonPublic | BindingFlags.Instance);
-                var args = new object[] { new DataGridViewCellMouseEventArgs(-1, 0, 0, 0, new MouseEventArgs(MouseButtons.Left, 2, 0, 0, 0)) };
-                doubleClick.Invoke(second.dgvRequest, args);
+                DoubleClickRowHeader(second.dgvRequest);
                 var invoice = Application.OpenForms.OfType<Accounting.frmFactor>().Single();
                 Assert.Equal("2", Ui.Find<TextBox>(invoice, "tbNo").Text);
                 Assert.Equal("فاکتور فروش", Ui.Find<TextBox>(invoice, "tbType").Text);
 
-                doubleClick.Invoke(third.dgvRequest, args);
+                DoubleClickRowHeader(third.dgvRequest);
                 Assert.Equal("7", Ui.Find<TextBox>(Application.OpenForms.OfType<Accounting.frmWriting>().Single(), "tbNo").Text);
             });
         }

@@ -96,6 +96,31 @@ namespace Components
             return e.KeyData == Keys.Enter && RaiseKeyEnterPress() || base.ProcessDataGridViewKey(e);
         }
 
+        private bool rowHeaderDoubleClickRaised;
+
+        protected override void OnRowHeaderMouseDoubleClick(DataGridViewCellMouseEventArgs e)
+        {
+            rowHeaderDoubleClickRaised = true;
+            base.OnRowHeaderMouseDoubleClick(e);
+        }
+
+        /// <summary>
+        /// Mono never raises RowHeaderMouseDoubleClick, nor makes a clicked row header's row current:
+        /// a double-click on a row header does both here, unless the framework raised the event itself.
+        /// </summary>
+        protected override void OnMouseDoubleClick(MouseEventArgs e)
+        {
+            rowHeaderDoubleClickRaised = false;
+            base.OnMouseDoubleClick(e);
+            var hit = HitTest(e.X, e.Y);
+            if (rowHeaderDoubleClickRaised || hit.Type != DataGridViewHitTestType.RowHeader)
+                return;
+            var column = Columns.GetFirstColumn(DataGridViewElementStates.Visible);
+            if (column != null)
+                CurrentCell = this[column.Index, hit.RowIndex];
+            OnRowHeaderMouseDoubleClick(new DataGridViewCellMouseEventArgs(-1, hit.RowIndex, e.X, e.Y, e));
+        }
+
         /// <summary>Makes the first visible column of the current row (or the first row) the current cell, and focuses the grid.</summary>
         public void FocuseToFirstColumn()
         {

@@ -69,6 +69,18 @@ namespace Lib
         }
     }
 
+    public static class ShowDialog
+    {
+        /// <summary>Opens the document that a line of a process flow comes from: the invoice for kind "F", else the voucher.</summary>
+        public static void CallParentFormInMatterFlow(int master, string kind, int matter)
+        {
+            if (kind == "F")
+                ShowForms.Showfactor(master, -2);
+            else
+                ShowForms.ShowArticle(master);
+        }
+    }
+
     public static class ShowForms
     {
         /// <summary>The key of the record that the next form opens on; ReSet clears it.</summary>
