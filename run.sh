@@ -90,10 +90,13 @@ case "${1:-}" in
         database src/App.config
         dotnet build src/Start.csproj -nologo -v q
         price_service
+        # A change of user restarts the program as a new process: the price service (and Xvfb) stay while one runs.
+        run() { mono src/bin/Debug/net48/Start.exe; while pgrep -f net48/Start.exe >/dev/null; do sleep 1; done; }
         if [ -n "${DISPLAY:-}" ]; then
-            mono src/bin/Debug/net48/Start.exe
+            run
         else
-            xvfb-run -a mono src/bin/Debug/net48/Start.exe
+            export -f run
+            xvfb-run -a bash -c run
         fi
         ;;
     *)

@@ -4,7 +4,7 @@
 insert into dbo._Action (x_, xAction_Name, xAction_Farsi, xType) values
     (1, 'frmArticleListNotValid', 'فهرست اسناد ناقص', 0),
     (2, 'frmMergeCode', 'ترکیب کدها', 1),
-    (3, 'frmFavorite', 'علاقه‌مندی‌ها', 1),
+    (3, 'frmFavorite', 'علاقه‌مندی‌ها', 0),
     (4, 'frmUserSettings', 'تنظیمات کاربر', 1),
     (5, 'frmCurrentPeriod', 'دوره مالی جاری', 1),
     (6, 'FarsiGitaKeyBoard', 'صفحه کلید فارسی', 3),

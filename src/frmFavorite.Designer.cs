@@ -11,6 +11,7 @@ namespace Start
             this.dgvFavorite = new vshDataGridView();
             this.xParent_ = new DataGridViewComboBoxColumn();
             this.xAction_ = new DataGridViewComboBoxColumn();
+            this.btnNew = new Button();
             // 
             // dgvFavorite: name, group or not, its group, its action and its row
             // 
@@ -18,28 +19,34 @@ namespace Start
             this.dgvFavorite.Location = new Point(12, 12);
             this.dgvFavorite.Name = "dgvFavorite";
             this.dgvFavorite.Size = new Size(660, 330);
-            this.xParent_.DisplayMember = "xName";
-            this.xParent_.ValueMember = "x_";
-            this.xAction_.DisplayMember = "xAction_Farsi";
-            this.xAction_.ValueMember = "xAction_";
+            this.dgvFavorite.AllowUserToAddRows = false;
             this.xAction_.Width = 200;
             this.dgvFavorite.Columns.AddRange(new DataGridViewColumn[] {
                 new DataGridViewTextBoxColumn { Name = "xName", DataPropertyName = "xName", HeaderText = "نام", Width = 150 },
                 new DataGridViewCheckBoxColumn { Name = "xIsParent", DataPropertyName = "xIsParent", HeaderText = "گروه", Width = 50 },
                 this.xParent_, this.xAction_,
                 new DataGridViewTextBoxColumn { Name = "xRow", DataPropertyName = "xRow", HeaderText = "ردیف", Width = 50 } });
-            this.xParent_.DataPropertyName = this.xParent_.Name = "xParent_";
+            this.xParent_.Name = "xParent_";
+            this.xParent_.DataPropertyName = "xParentName";
             this.xParent_.HeaderText = "در گروه";
-            this.xAction_.DataPropertyName = this.xAction_.Name = "xAction_";
+            this.xAction_.Name = "xAction_";
+            this.xAction_.DataPropertyName = "xActionName";
             this.xAction_.HeaderText = "فرم یا عملیات";
             this.btnOk.Location = new Point(12, 352);
             this.btnOk.Click += new System.EventHandler(this.btnOk_Click);
             this.btnCancel.Location = new Point(100, 352);
+            this.btnNew.Location = new Point(188, 352);
+            this.btnNew.Name = "btnNew";
+            this.btnNew.Text = "جدید";
+            this.btnNew.Click += new System.EventHandler(this.btnNew_Click);
             // 
             // frmFavorite
             // 
             this.ClientSize = new Size(684, 390);
             this.Controls.Add(this.dgvFavorite);
+            this.Controls.Add(this.btnNew);
+            // It opens as a tab where the user's forms do.
+            this.MaximizeBox = true;
             this.Name = "frmFavorite";
             this.Text = "علاقه‌مندی‌ها";
         }
@@ -47,5 +54,6 @@ namespace Start
         private vshDataGridView dgvFavorite;
         private DataGridViewComboBoxColumn xParent_;
         private DataGridViewComboBoxColumn xAction_;
+        private Button btnNew;
     }
 }

@@ -84,7 +84,7 @@ namespace Start.Tests
                 Pump();
                 var dock = Field<Telerik.WinControls.UI.Docking.RadDock>(main, "radDock1");
                 var tab = (Telerik.WinControls.UI.Docking.HostWindow)dock.ActiveWindow;
-                Assert.IsType<frmFactorEnumeration>(tab.Content);
+                Assert.Equal(4, Ui.Find<Components.vshComboBoxPro>(tab.Content, "cmxFactorType").Items.Count);
                 tab.Close();
                 Pump();
                 Assert.Null(dock.ActiveWindow);
@@ -106,6 +106,28 @@ namespace Start.Tests
                 var focused = ((Form)((Telerik.WinControls.UI.Docking.HostWindow)dock.ActiveWindow).Content).ActiveControl;
                 var key = Message.Create(focused.Handle, 0x100, (IntPtr)Keys.F3, IntPtr.Zero);
                 Assert.Equal(new[] { "فهرست کالاها" }, Ui.Answering(() => focused.PreProcessMessage(ref key), DialogResult.Cancel));
+            });
+        }
+
+        [Fact]
+        public void AFavouriteAddedInTheFavouritesTabShowsInThePanelWhenTheTabCloses()
+        {
+            Ui.Run(() =>
+            {
+                var main = Open();
+                Item(main, "علاقه‌مندی‌ها").PerformClick();
+                Pump();
+                var form = ((Telerik.WinControls.UI.Docking.HostWindow)Field<Telerik.WinControls.UI.Docking.RadDock>(main, "radDock1").ActiveWindow).Content;
+                Ui.Find<Button>(form, "btnNew").PerformClick();
+                var row = Ui.Find<DataGridView>(form, "dgvFavorite").CurrentRow;
+                row.Cells["xName"].Value = "کالاها";
+                row.Cells["xParent_"].Value = "انبار";
+                row.Cells["xAction_"].Value = "فهرست کالاها";
+                Ui.Find<Button>(form, "btnOk").PerformClick();
+                Pump();
+                var side = Field<Telerik.WinControls.UI.RadCollapsiblePanel>(main, "radCollapsiblePanel1").PanelContainer.Controls.Cast<Telerik.WinControls.UI.RadCollapsiblePanel>();
+                var button = side.Single(g => g.HeaderText == "انبار").PanelContainer.Controls.Cast<Control>().Single(b => b.Text == "کالاها");
+                Assert.Equal(800, button.Tag);
             });
         }
 

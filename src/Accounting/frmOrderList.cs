@@ -1,6 +1,7 @@
 using System;
 using System.Data;
 using System.Data.SqlClient;
+using System.Linq;
 using System.Windows.Forms;
 using Lib;
 
@@ -40,6 +41,10 @@ namespace Accounting
                     new SqlParameter("@xPeriod_", Util.xCurPeriod_), new SqlParameter("@xDate", Util.xCurDate)).Rows[0]["xFactor_"];
                 Util.ShowDailySalePrice();
                 FillAction();
+                // The main window's order counters follow, however this list was opened.
+                var count = Lib.DataTier.GetTableData("dbo.spOrder_Count").Rows[0];
+                foreach (var main in Application.OpenForms.OfType<Start.frmMain>())
+                    main.SetLebelOrderCount((int)count["xNew"], (int)count["xNotPaid"]);
             }
             ShowForms.Showfactor((int)row["xFactor_"], -2);
         }

@@ -168,10 +168,16 @@ namespace Components
     /// <summary>The money column under its other name.</summary>
     public class vshDataGridViewPriceTextBoxColumn : MslDataGridViewPriceTextBoxColumn { }
 
-    /// <summary>A Persian date box; Date is its text, yyyy/MM/dd.</summary>
+    /// <summary>A Persian date box; Date is its text, yyyy/MM/dd. A text colour that is its background's (white on white) shows as the window's text colour, so the date stays readable.</summary>
     public class vshDateTextbox : TextBox
     {
         public string Date { get { return Text; } set { Text = value; } }
+
+        public override Color ForeColor
+        {
+            get { return base.ForeColor.ToArgb() == BackColor.ToArgb() ? SystemColors.WindowText : base.ForeColor; }
+            set { base.ForeColor = value; }
+        }
     }
 
     /// <summary>The program's combo: read-only disables it, and with AutoDropDown the list opens when it is entered.</summary>

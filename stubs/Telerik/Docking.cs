@@ -125,6 +125,7 @@ namespace Telerik.WinControls.UI.Docking
             if (form.IsDisposed)
                 return;
             var window = new HostWindow(form) { Dock = DockStyle.Fill, DockManager = this };
+            HandDownBindingContext(form, form.BindingContext = new BindingContext());
             DetachMdiManager(form);
             form.MdiParent = null;
             form.TopLevel = false;
@@ -139,6 +140,22 @@ namespace Telerik.WinControls.UI.Docking
             form.Show();
             tabs.SelectedTab = page;
             RaiseActiveWindowChanged();
+        }
+
+        /// <summary>
+        /// A hosted form gets a binding context of its own, as a dialog has. Mono's controls keep the
+        /// context they first found (here the main window's, where a combo bound in InitializeComponent
+        /// never connects), so each list control is handed the form's anew; a grid handed one would
+        /// show each added row twice.
+        /// </summary>
+        private static void HandDownBindingContext(Control parent, BindingContext context)
+        {
+            foreach (Control child in parent.Controls)
+            {
+                if (child is ListControl)
+                    child.BindingContext = context;
+                HandDownBindingContext(child, context);
+            }
         }
 
         /// <summary>Mono's MDI manager stays subscribed to a form after it leaves MDI; its handlers go with it here.</summary>

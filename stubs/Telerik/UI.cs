@@ -240,6 +240,9 @@ namespace Telerik.WinControls.UI
             e.Graphics.Clear(BackColor);
             var header = new Rectangle(0, 0, Width, HeaderHeight);
             bool rightToLeft = RightToLeft == RightToLeft.Yes;
+            // Light header text (white, as the main window sets it) stands on a dark strip, as on the themed header.
+            if (ForeColor.GetBrightness() > 0.8f && BackColor.GetBrightness() > 0.6f)
+                e.Graphics.FillRectangle(Brushes.SteelBlue, header);
             if (CollapsiblePanelElement.HeaderElement.HeaderButtonElement.Visibility == ElementVisibility.Visible)
                 TextRenderer.DrawText(e.Graphics, expanded ? "▲" : "▼", Font, new Rectangle(rightToLeft ? 0 : Width - HeaderHeight, 0, HeaderHeight, HeaderHeight), ForeColor);
             TextRenderer.DrawText(e.Graphics, headerText, Font, Rectangle.Inflate(header, -HeaderHeight, 0), ForeColor,
@@ -275,11 +278,13 @@ namespace Telerik.WinControls.UI
     /// <summary>
     /// Its groups side by side, each a grid of tiles at their Row and Column with text and image;
     /// a click (or Enter on the focused tile) raises that tile's Click. Child 1 of its first
-    /// element is the background image.
+    /// element is the background image. Groups past its width are reached with its scroll bar or
+    /// the mouse wheel.
     /// </summary>
     public class RadPanorama : RadControl
     {
         private readonly ImagePrimitive background = new ImagePrimitive();
+        private readonly HScrollBar scrollBar = new HScrollBar { Dock = DockStyle.Bottom, Visible = false, SmallChange = 50 };
 
         public RadPanorama()
         {
@@ -290,6 +295,8 @@ namespace Telerik.WinControls.UI
             panorama.Children.Add(background);
             Groups = new RadItemOwnerCollection(groups);
             Focusable = true;
+            Controls.Add(scrollBar);
+            scrollBar.ValueChanged += (s, e) => Invalidate();
         }
 
         public RadItemOwnerCollection Groups { get; private set; }
@@ -300,6 +307,7 @@ namespace Telerik.WinControls.UI
             e.Graphics.Clear(BackColor);
             if (background.Image != null)
                 e.Graphics.DrawImage(background.Image, new Rectangle(Point.Empty, PanelImageSize.IsEmpty ? background.Image.Size : PanelImageSize));
+            e.Graphics.TranslateTransform(-scrollBar.Value, 0);
             int left = 0;
             foreach (TileGroupElement group in Groups.OfType<TileGroupElement>().Where(g => g.Visibility == ElementVisibility.Visible))
             {
@@ -316,6 +324,15 @@ namespace Telerik.WinControls.UI
                 }
                 left = x + group.ColumnsCount * group.CellSize.Width;
             }
+            scrollBar.LargeChange = Math.Max(1, ClientSize.Width);
+            scrollBar.Maximum = Math.Max(0, left - 1);
+            scrollBar.Visible = left > ClientSize.Width;
+        }
+
+        protected override void OnMouseWheel(MouseEventArgs e)
+        {
+            base.OnMouseWheel(e);
+            scrollBar.Value = Math.Max(0, Math.Min(scrollBar.Maximum - scrollBar.LargeChange + 1, scrollBar.Value - e.Delta));
         }
 
         private void PaintTile(Graphics graphics, RadTileElement tile)
@@ -344,7 +361,7 @@ namespace Telerik.WinControls.UI
         protected override void OnMouseClick(MouseEventArgs e)
         {
             base.OnMouseClick(e);
-            var tile = Groups.OfType<TileGroupElement>().SelectMany(g => g.Items.OfType<RadTileElement>()).FirstOrDefault(t => t.Bounds.Contains(e.Location));
+            var tile = Groups.OfType<TileGroupElement>().SelectMany(g => g.Items.OfType<RadTileElement>()).FirstOrDefault(t => t.Bounds.Contains(e.X + scrollBar.Value, e.Y));
             if (tile != null)
                 tile.PerformClick();
         }
