@@ -22,7 +22,7 @@ namespace Start
         {
             InitializeComponent();
             // Mono's combo cells show and keep only text, so a row names its group and its action; Save finds their numbers.
-            groups = favorites.Select("xIsParent").ToDictionary(r => (string)r["xName"], r => (int)r["x_"]);
+            groups = favorites.Select("xIsParent").GroupBy(r => (string)r["xName"]).ToDictionary(g => g.Key, g => (int)g.First()["x_"]);
             actions = Login.dtCanUser.Where(a => a.xAllowed && a.xType != 3).GroupBy(a => a.xAction_Farsi).ToDictionary(a => a.Key, a => a.First().xAction_);
             xParent_.Items.AddRange(new[] { "" }.Concat(groups.Keys).ToArray());
             xAction_.Items.AddRange(new[] { "" }.Concat(actions.Keys).ToArray());
