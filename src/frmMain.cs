@@ -428,7 +428,7 @@ namespace Start
         {
             ExecWPNotification();
         }
-        private void ExecWPNotification()
+        public void ExecWPNotification()
         {
             var count = Lib.DataTier.GetTableData("dbo.spOrder_Count").Rows[0];
             SetLebelOrderCount((int)count["xNew"], (int)count["xNotPaid"]);

@@ -42,9 +42,8 @@ namespace Accounting
                 Util.ShowDailySalePrice();
                 FillAction();
                 // The main window's order counters follow, however this list was opened.
-                var count = Lib.DataTier.GetTableData("dbo.spOrder_Count").Rows[0];
                 foreach (var main in Application.OpenForms.OfType<Start.frmMain>())
-                    main.SetLebelOrderCount((int)count["xNew"], (int)count["xNotPaid"]);
+                    main.ExecWPNotification();
             }
             ShowForms.Showfactor((int)row["xFactor_"], -2);
         }
