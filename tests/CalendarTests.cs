@@ -3,6 +3,7 @@ using System.Data;
 using System.Drawing;
 using System.Globalization;
 using System.Linq;
+using System.Threading;
 using System.Windows.Forms;
 using Components;
 using Lib;
@@ -50,6 +51,51 @@ namespace Start.Tests
             });
         }
 
+        /// <summary>Adds a line with its button and types it as the user does: picks the code, then each cell (a null one left as it is) and Tab.</summary>
+        private static void TypeLine(vshDataGridView grid, params string[] cells)
+        {
+            Ui.Click(Ui.Find<vshRadButton>(grid.FindForm(), "btnNewLine"));
+            foreach (var text in cells)
+            {
+                if (text != null && grid.BeginEdit(true))
+                    grid.EditingControl.Text = text;
+                Ui.PressEnter(grid, Keys.Tab);
+            }
+        }
+
+        /// <summary>
+        /// A voucher dialog that showed a message owns its box. When the collector finalizes the two, Mono's Form lays
+        /// the dialog out on the finalizer thread, where its fonts may be gone and an exception ends the program.
+        /// </summary>
+        [Fact]
+        public void AClosedVoucherDialogIsNotLaidOutWhenTheCollectorFinalizesIt()
+        {
+            bool laidOutElsewhere = false;
+            WeakReference closed = null;
+            Ui.Run(() =>
+            {
+                Login.SignIn("admin", "admin");
+                var thread = Thread.CurrentThread;
+                var main = new Form();
+                main.Show();
+                Ui.Dialogs(() =>
+                {
+                    var dialog = new Accounting.frmWriting();
+                    closed = new WeakReference(dialog);
+                    dialog.Layout += (s, e) => laidOutElsewhere |= Thread.CurrentThread != thread;
+                    dialog.ShowDialog(main);
+                }, dialog =>
+                {
+                    Assert.Single(Ui.Answering(() => Ui.Click(Ui.Find<vshRadButton>(dialog, "btnSave"))));
+                    dialog.Close();
+                });
+            });
+            GC.Collect();
+            GC.WaitForPendingFinalizers();
+            Assert.False(closed.IsAlive);
+            Assert.False(laidOutElsewhere);
+        }
+
         [Fact]
         public void ANewVoucherIsStoredInTheCurrentPeriodWithTheNextNumberOnlyWhenDatedInItWithCodesAndBalanced()
         {
@@ -66,9 +112,11 @@ namespace Start.Tests
                 form.Show();
                 Ui.Find<TextBox>(form, "tbComments").Text = "واریز به بانک";
                 Ui.Find<vshComboBoxPro>(form, "cbKind").SelectedValue = 2;
-                var lines = (DataTable)Ui.Find<vshDataGridView>(form, "dgvLines").DataSource;
-                lines.Rows.Add("1512 - بانک", 700L, 0L, "واریز");
-                lines.Rows.Add(null, 0L, 500L, null);
+                var grid = Ui.Find<vshDataGridView>(form, "dgvLines");
+                var lines = (DataTable)grid.DataSource;
+                TypeLine(grid, "1512 - بانک", "700", "0", "واریز");
+                Assert.Equal("700", Ui.Find<Label>(form, "lblDebit").Text);
+                TypeLine(grid, null, "0", "500");
                 Assert.Equal("500", Ui.Find<Label>(form, "lblCredit").Text);
                 var save = Ui.Find<vshRadButton>(form, "btnSave");
 

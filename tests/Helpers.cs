@@ -95,16 +95,24 @@ namespace Start.Tests
             failure?.Throw();
         }
 
-        /// <summary>Presses Enter on the grid's current row, as the keyboard would.</summary>
-        public static void PressEnter(DataGridView grid)
+        /// <summary>Presses Enter (or the key) on the grid's current cell, as the keyboard would.</summary>
+        public static void PressEnter(DataGridView grid, Keys key = Keys.Enter)
         {
-            typeof(DataGridView).GetMethod("ProcessDataGridViewKey", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(grid, new object[] { new KeyEventArgs(Keys.Enter) });
+            typeof(DataGridView).GetMethod("ProcessDataGridViewKey", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(grid, new object[] { new KeyEventArgs(key) });
         }
 
         /// <summary>Clicks a control as the mouse would.</summary>
         public static void Click(Control control)
         {
             typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(control, new object[] { EventArgs.Empty });
+        }
+
+        /// <summary>Sends the control the mouse messages (0x201 down, 0x202 up, 0x203 double-click) at the point, with the left button.</summary>
+        public static void Mouse(Control control, System.Drawing.Point at, params int[] messages)
+        {
+            var wndProc = typeof(Control).GetMethod("WndProc", BindingFlags.NonPublic | BindingFlags.Instance);
+            foreach (int message in messages)
+                wndProc.Invoke(control, new object[] { Message.Create(control.Handle, message, (IntPtr)1, (IntPtr)(at.Y << 16 | at.X)) });
         }
 
         public static T Find<T>(Control parent, string name) where T : Control

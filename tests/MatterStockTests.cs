@@ -33,6 +33,23 @@ namespace Start.Tests
         }
 
         [Fact]
+        public void ClickingAColumnHeaderSortsTheGoodsListByThatColumn()
+        {
+            Db.Matter("8301", "ب ۸۳");
+            Db.Matter("8302", "الف ۸۳");
+            Ui.Run(() =>
+            {
+                var list = ShowForms.GetForm("frmMatterList", null);
+                list.Show();
+                var grid = Ui.Find<vshDataGridView>(list, "dgvList");
+                var header = grid.GetCellDisplayRectangle(grid.Columns["xMatterName"].Index, -1, true);
+                Ui.Mouse(grid, new System.Drawing.Point(header.X + header.Width / 2, header.Y + header.Height / 2), 0x201, 0x202);
+                var codes = Rows(grid, "xMatterCode").Select(r => (string)r[0]).ToList();
+                Assert.True(codes.IndexOf("8302") < codes.IndexOf("8301"));
+            });
+        }
+
+        [Fact]
         public void TheGoodsListOpensTheItemsStockInEachDepot()
         {
             int unit = (int)Db.Scalar("insert into dbo.tUnit (xUnit_Name) values ('عدد') returning x_");

@@ -1,6 +1,5 @@
 using System.Data;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using Components;
 using Lib;
@@ -114,20 +113,18 @@ namespace Start.Tests
             });
         }
 
-        /// <summary>Double-clicks the first row's header as the mouse does: down, up, double-click, up.</summary>
-        private static void DoubleClickRowHeader(DataGridView grid)
+        /// <summary>Double-clicks the row's header as the mouse does: down, up, double-click, up.</summary>
+        private static void DoubleClickRowHeader(DataGridView grid, int index)
         {
-            var row = grid.GetRowDisplayRectangle(0, true);
-            var at = (System.IntPtr)((row.Top + 5) << 16 | (row.Left + 5));
-            var wndProc = typeof(Control).GetMethod("WndProc", BindingFlags.NonPublic | BindingFlags.Instance);
-            foreach (int message in new[] { 0x201, 0x202, 0x203, 0x202 })
-                wndProc.Invoke(grid, new object[] { Message.Create(grid.Handle, message, (System.IntPtr)1, at) });
+            var row = grid.GetRowDisplayRectangle(index, true);
+            Ui.Mouse(grid, new System.Drawing.Point(row.Left + 5, row.Top + 5), 0x201, 0x202, 0x203, 0x202);
         }
 
         [Fact]
         public void DoubleClickingARowHeaderOpensTheInvoiceOrTheVoucherTheLineComesFrom()
         {
             var chain = new Chain(115);
+            Db.Line(Db.Article(115, 8, "1403/01/14"), (int)Db.Scalar("select x_ from dbo.tCode where xCode = '11501'"), 0, 20);
             Ui.Run(() =>
             {
                 var first = Open(115, out _);
@@ -136,13 +133,14 @@ namespace Start.Tests
                 var third = Click(second, chain.Sale);
                 Click(third, chain.Receipt);
 
-                DoubleClickRowHeader(second.dgvRequest);
+                DoubleClickRowHeader(second.dgvRequest, 0);
                 var invoice = Application.OpenForms.OfType<Accounting.frmFactor>().Single();
                 Assert.Equal("2", Ui.Find<TextBox>(invoice, "tbNo").Text);
                 Assert.Equal("فاکتور فروش", Ui.Find<TextBox>(invoice, "tbType").Text);
 
-                DoubleClickRowHeader(third.dgvRequest);
-                Assert.Equal("7", Ui.Find<TextBox>(Application.OpenForms.OfType<Accounting.frmWriting>().Single(), "tbNo").Text);
+                Assert.Equal(0, third.dgvRequest.CurrentRow.Index);
+                DoubleClickRowHeader(third.dgvRequest, 1);
+                Assert.Equal("8", Ui.Find<TextBox>(Application.OpenForms.OfType<Accounting.frmWriting>().Single(), "tbNo").Text);
             });
         }
     }

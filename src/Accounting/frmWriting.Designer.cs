@@ -23,6 +23,7 @@ namespace Accounting
             this.cbKind = new vshComboBoxPro();
             this.xCodeName = new DataGridViewComboBoxColumn();
             this.btnSave = new vshRadButton();
+            this.btnNewLine = new vshRadButton();
             // 
             // tbNo, tbDate, tbKind, tbComments
             // 
@@ -89,7 +90,7 @@ namespace Accounting
             this.lblCredit.Name = "lblCredit";
             this.lblCredit.Size = new Size(120, 24);
             // 
-            // btnSave: a new voucher only
+            // btnSave, btnNewLine: a new voucher only
             // 
             this.btnSave.Anchor = AnchorStyles.Bottom | AnchorStyles.Left;
             this.btnSave.Location = new Point(12, 378);
@@ -98,6 +99,13 @@ namespace Accounting
             this.btnSave.Text = "ذخیره";
             this.btnSave.Visible = false;
             this.btnSave.Click += new System.EventHandler(this.btnSave_Click);
+            this.btnNewLine.Anchor = AnchorStyles.Bottom | AnchorStyles.Left;
+            this.btnNewLine.Location = new Point(106, 378);
+            this.btnNewLine.Name = "btnNewLine";
+            this.btnNewLine.Size = new Size(80, 28);
+            this.btnNewLine.Text = "ردیف جدید";
+            this.btnNewLine.Visible = false;
+            this.btnNewLine.Click += new System.EventHandler(this.btnNewLine_Click);
             // 
             // frmWriting
             // 
@@ -109,7 +117,7 @@ namespace Accounting
                 new Label { Text = "شرح :", Location = new Point(580, 43), AutoSize = true },
                 new Label { Text = "جمع بدهکار :", Location = new Point(565, 383), AutoSize = true, Anchor = AnchorStyles.Bottom | AnchorStyles.Right },
                 new Label { Text = "جمع بستانکار :", Location = new Point(315, 383), AutoSize = true, Anchor = AnchorStyles.Bottom | AnchorStyles.Right },
-                this.tbNo, this.tbDate, this.tbKind, this.tbComments, this.dgvLines, this.lblDebit, this.lblCredit, this.cbKind, this.btnSave });
+                this.tbNo, this.tbDate, this.tbKind, this.tbComments, this.dgvLines, this.lblDebit, this.lblCredit, this.cbKind, this.btnSave, this.btnNewLine });
             this.Name = "frmWriting";
             this.Text = "سند حسابداری";
         }
@@ -129,5 +137,6 @@ namespace Accounting
         private vshComboBoxPro cbKind;
         private DataGridViewComboBoxColumn xCodeName;
         private vshRadButton btnSave;
+        private vshRadButton btnNewLine;
     }
 }

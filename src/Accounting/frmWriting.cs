@@ -34,7 +34,7 @@ namespace Accounting
             InitializeComponent();
             tbDate.Text = Util.xCurDate;
             tbDate.ReadOnly = tbComments.ReadOnly = dgvLines.ReadOnly = tbKind.Visible = xCode.Visible = xName.Visible = false;
-            cbKind.Visible = xCodeName.Visible = btnSave.Visible = dgvLines.AllowUserToAddRows = true;
+            cbKind.Visible = xCodeName.Visible = btnSave.Visible = btnNewLine.Visible = true;
             cbKind.DataSource = Lib.DataTier.GetTableData("dbo.spArticleKind_Combo", CommandType.StoredProcedure);
             // A line holds its code as "number - name", the text that the code column shows; Save finds the code by it.
             var codes = Lib.DataTier.GetTableData("dbo.spCode_Combo", CommandType.StoredProcedure);
@@ -51,6 +51,15 @@ namespace Accounting
             dgvLines.DataSource = lines;
             ShowTotals(lines);
             ControlArray.AddRange(new System.Windows.Forms.Control[] { tbDate, cbKind, tbComments, dgvLines });
+        }
+
+        /// <summary>A new line (Mono's grid loses a line that is typed into its new-row line).</summary>
+        private void btnNewLine_Click(object sender, EventArgs e)
+        {
+            var lines = (DataTable)dgvLines.DataSource;
+            lines.Rows.Add(lines.NewRow());
+            dgvLines.CurrentCell = dgvLines.Rows[dgvLines.RowCount - 1].Cells["xCodeName"];
+            dgvLines.Focus();
         }
 
         private static long Amount(DataRow line, string column)

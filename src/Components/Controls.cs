@@ -1,6 +1,7 @@
 using System;
 using System.ComponentModel;
 using System.Drawing;
+using System.Linq;
 using System.Windows.Forms;
 
 namespace Components.CMP
@@ -115,19 +116,35 @@ namespace Components
             var hit = HitTest(e.X, e.Y);
             if (rowHeaderDoubleClickRaised || hit.Type != DataGridViewHitTestType.RowHeader)
                 return;
-            var column = Columns.GetFirstColumn(DataGridViewElementStates.Visible);
-            if (column != null)
-                CurrentCell = this[column.Index, hit.RowIndex];
+            if (FirstVisibleColumn != null)
+                CurrentCell = this[FirstVisibleColumn.Index, hit.RowIndex];
             OnRowHeaderMouseDoubleClick(new DataGridViewCellMouseEventArgs(-1, hit.RowIndex, e.X, e.Y, e));
+        }
+
+        /// <summary>
+        /// Sorts by the column, whose DataPropertyName first takes the case of its bound property: PostgreSQL
+        /// names a result column in lower case, and Mono's sort, unlike its display, matches names by case.
+        /// </summary>
+        public override void Sort(DataGridViewColumn dataGridViewColumn, ListSortDirection direction)
+        {
+            var property = ListBindingHelper.GetListItemProperties(ListBindingHelper.GetList(DataSource, DataMember)).Find(dataGridViewColumn.DataPropertyName, true);
+            if (property != null)
+                dataGridViewColumn.DataPropertyName = property.Name;
+            base.Sort(dataGridViewColumn, direction);
         }
 
         /// <summary>Makes the first visible column of the current row (or the first row) the current cell, and focuses the grid.</summary>
         public void FocuseToFirstColumn()
         {
             Select();
-            var column = Columns.GetFirstColumn(DataGridViewElementStates.Visible);
-            if (column != null && RowCount > 0)
-                CurrentCell = this[column.Index, CurrentRow == null ? 0 : CurrentRow.Index];
+            if (FirstVisibleColumn != null && RowCount > 0)
+                CurrentCell = this[FirstVisibleColumn.Index, CurrentRow == null ? 0 : CurrentRow.Index];
+        }
+
+        /// <summary>The first column shown (Mono's Columns.GetFirstColumn(Visible) finds none).</summary>
+        private DataGridViewColumn FirstVisibleColumn
+        {
+            get { return Columns.Cast<DataGridViewColumn>().Where(c => c.Visible).OrderBy(c => c.DisplayIndex).FirstOrDefault(); }
         }
 
         /// <summary>Colours the rows whose cell in the column reads the value.</summary>

@@ -73,6 +73,18 @@ namespace Lib
             return true;
         }
 
+        /// <summary>
+        /// Lets go of the boxes the form owned (Mono's make the dialog that shows them their owner) here, on
+        /// the UI thread: else the collector's finalizer does it and lays the form out, with its fonts maybe
+        /// finalized, and an exception on that thread ends the program.
+        /// </summary>
+        protected override void OnFormClosed(FormClosedEventArgs e)
+        {
+            foreach (var form in OwnedForms)
+                form.Owner = null;
+            base.OnFormClosed(e);
+        }
+
         protected override void OnLoad(EventArgs e)
         {
             MaximizeBox &= AllowMaximize;
