@@ -116,8 +116,9 @@ namespace Components
             var hit = HitTest(e.X, e.Y);
             if (rowHeaderDoubleClickRaised || hit.Type != DataGridViewHitTestType.RowHeader)
                 return;
-            if (FirstVisibleColumn != null)
-                CurrentCell = this[FirstVisibleColumn.Index, hit.RowIndex];
+            var column = FirstVisibleColumn;
+            if (column != null)
+                CurrentCell = this[column.Index, hit.RowIndex];
             OnRowHeaderMouseDoubleClick(new DataGridViewCellMouseEventArgs(-1, hit.RowIndex, e.X, e.Y, e));
         }
 
@@ -137,8 +138,9 @@ namespace Components
         public void FocuseToFirstColumn()
         {
             Select();
-            if (FirstVisibleColumn != null && RowCount > 0)
-                CurrentCell = this[FirstVisibleColumn.Index, CurrentRow == null ? 0 : CurrentRow.Index];
+            var column = FirstVisibleColumn;
+            if (column != null && RowCount > 0)
+                CurrentCell = this[column.Index, CurrentRow == null ? 0 : CurrentRow.Index];
         }
 
         /// <summary>The first column shown (Mono's Columns.GetFirstColumn(Visible) finds none).</summary>
