@@ -19,6 +19,7 @@ namespace Start
             this.dgvFavorite.Location = new Point(12, 12);
             this.dgvFavorite.Name = "dgvFavorite";
             this.dgvFavorite.Size = new Size(660, 330);
+            this.dgvFavorite.Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;
             this.dgvFavorite.AllowUserToAddRows = false;
             this.xAction_.Width = 200;
             this.dgvFavorite.Columns.AddRange(new DataGridViewColumn[] {
@@ -45,6 +46,7 @@ namespace Start
             this.ClientSize = new Size(684, 390);
             this.Controls.Add(this.dgvFavorite);
             this.Controls.Add(this.btnNew);
+            this.btnOk.Anchor = this.btnCancel.Anchor = this.btnNew.Anchor = AnchorStyles.Bottom | AnchorStyles.Left;
             // It opens as a tab where the user's forms do.
             this.MaximizeBox = true;
             this.Name = "frmFavorite";

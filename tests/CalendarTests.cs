@@ -123,7 +123,14 @@ namespace Start.Tests
                 Assert.Equal(new[] { "تاریخ سند باید در دوره مالی جاری باشد." }, Ui.Answering(() => Ui.Click(save)));
                 Ui.Find<TextBox>(form, "tbDate").Text = "1390/05/05";
                 Assert.Equal(new[] { "سند ردیفی ندارد یا کد حساب ردیفی وارد نشده است." }, Ui.Answering(() => Ui.Click(save)));
-                lines.Rows[1]["xCodeName"] = "1511 - صندوق";
+                grid.CurrentCell = grid.Rows[1].Cells["xCodeName"];
+                grid.BeginEdit(true);
+                grid.EditingControl.Text = "1511 - صندوق";
+                // Line 1's list opened again and left by a click on another cell keeps its code.
+                grid.CurrentCell = grid.Rows[0].Cells["xCodeName"];
+                grid.BeginEdit(true);
+                grid.CurrentCell = grid.Rows[0].Cells[5];
+                Assert.Equal(new object[] { "1512 - بانک", "1511 - صندوق" }, lines.Select().Select(r => r["xCodeName"]));
                 Assert.Equal(new[] { "سند تراز نیست: جمع بدهکار با جمع بستانکار برابر نیست." }, Ui.Answering(() => Ui.Click(save)));
                 Assert.False(form.IsDisposed);
 

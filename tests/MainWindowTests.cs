@@ -62,6 +62,15 @@ namespace Start.Tests
                 Assert.Equal("CTRL + N", Item(main, "سند حسابداری جدید").ShortcutKeyDisplayString);
                 var side = Field<Telerik.WinControls.UI.RadCollapsiblePanel>(main, "radCollapsiblePanel1");
                 Assert.Equal(new[] { "سفارشات وب", "انبار", "فروش و خرید", "اسناد" }, side.PanelContainer.Controls.Cast<Control>().Select(c => ((Telerik.WinControls.UI.RadCollapsiblePanel)c).HeaderText));
+                // With a group collapsed and expanded again, the panel scrolls to its last button.
+                var groups = side.PanelContainer;
+                var documents = groups.Controls.Cast<Telerik.WinControls.UI.RadCollapsiblePanel>().Single(g => g.HeaderText == "اسناد");
+                documents.IsExpanded = false;
+                documents.IsExpanded = true;
+                Pump();
+                groups.VerticalScroll.Value = groups.VerticalScroll.Maximum - groups.VerticalScroll.LargeChange + 1;
+                var last = groups.Controls.Cast<Telerik.WinControls.UI.RadCollapsiblePanel>().SelectMany(g => g.PanelContainer.Controls.Cast<Control>()).OrderBy(b => b.PointToScreen(System.Drawing.Point.Empty).Y).Last();
+                Assert.True(groups.RectangleToScreen(groups.ClientRectangle).Contains(last.RectangleToScreen(last.ClientRectangle)));
                 Assert.Contains("نسخه نمایشی", main.Text);
                 Assert.Equal("کاربر جاری: مدیر سیستم ، مدیر", Field<Telerik.WinControls.UI.RadLabelElement>(main, "lblCurUser").Text);
                 Assert.Equal("نسخه پایگاه: 1.0.0.0", Field<Telerik.WinControls.UI.RadLabelElement>(main, "lblDbVersion").Text);
@@ -115,16 +124,27 @@ namespace Start.Tests
             Ui.Run(() =>
             {
                 var main = Open();
+                main.WindowState = FormWindowState.Normal;
+                main.Size = new System.Drawing.Size(700, 500);
                 Item(main, "علاقه‌مندی‌ها").PerformClick();
                 Pump();
                 var form = ((Telerik.WinControls.UI.Docking.HostWindow)Field<Telerik.WinControls.UI.Docking.RadDock>(main, "radDock1").ActiveWindow).Content;
+                var grid = Ui.Find<DataGridView>(form, "dgvFavorite");
+                Assert.InRange(grid.Right, 0, form.ClientSize.Width);
+                Assert.InRange(Ui.Find<Button>(form, "btnOk").Bottom, grid.Bottom, form.ClientSize.Height);
                 Ui.Find<Button>(form, "btnNew").PerformClick();
-                var row = Ui.Find<DataGridView>(form, "dgvFavorite").CurrentRow;
+                var row = grid.CurrentRow;
                 row.Cells["xName"].Value = "کالاها";
                 row.Cells["xParent_"].Value = "انبار";
                 row.Cells["xAction_"].Value = "فهرست کالاها";
+                // A row without a name is refused; once it is removed, the valid row is stored once.
+                Ui.Find<Button>(form, "btnNew").PerformClick();
+                Assert.ThrowsAny<Exception>(() => Ui.Find<Button>(form, "btnOk").PerformClick());
+                grid.Rows[grid.RowCount - 1].Selected = true;
+                Ui.PressEnter(grid, Keys.Delete);
                 Ui.Find<Button>(form, "btnOk").PerformClick();
                 Pump();
+                Assert.Equal(1L, Db.Scalar("select count(*) from dbo.tFavorite where xName = 'کالاها'"));
                 var side = Field<Telerik.WinControls.UI.RadCollapsiblePanel>(main, "radCollapsiblePanel1").PanelContainer.Controls.Cast<Telerik.WinControls.UI.RadCollapsiblePanel>();
                 var button = side.Single(g => g.HeaderText == "انبار").PanelContainer.Controls.Cast<Control>().Single(b => b.Text == "کالاها");
                 Assert.Equal(800, button.Tag);

@@ -40,6 +40,8 @@ namespace Accounting
             var codes = Lib.DataTier.GetTableData("dbo.spCode_Combo", CommandType.StoredProcedure);
             codes.Columns.Add("xCodeName", typeof(string), "xCode + ' - ' + xName");
             xCodeName.DataSource = codes;
+            // Mono's list shows the codes' current position (the last pick), not the line's own code, and keeps it.
+            dgvLines.EditingControlShowing += (s, e) => { if (e.Control is System.Windows.Forms.ComboBox box) box.SelectedValue = dgvLines.CurrentCell.Value; };
             var lines = new DataTable();
             lines.Columns.Add("xCodeName", typeof(string));
             lines.Columns.Add("xDebit", typeof(long)).DefaultValue = 0L;

@@ -70,15 +70,28 @@ namespace Lib.Datum
             adapter.Fill(table);
         }
 
-        /// <summary>Saves the table's changes (only its rows that match the filter, when one is given) through the adapter.</summary>
+        /// <summary>
+        /// Saves the table's changes (only its rows that match the filter, when one is given) through the adapter, all or
+        /// none: the rows are accepted once every one is stored, so a refused save leaves them all to be sent again.
+        /// </summary>
         public static void Update(SqlDataAdapter adapter, DataSet dataSet, DataTable table, string filter = null)
         {
-            foreach (var command in new[] { adapter.InsertCommand, adapter.UpdateCommand, adapter.DeleteCommand }.Where(c => c != null))
-                command.Connection.ConnectionString = Organ.GetConnectionStr();
-            if (filter == null)
-                adapter.Update(table);
-            else
-                adapter.Update(table.Select(filter));
+            var rows = table.Select(filter, "", filter == null ? DataViewRowState.Added | DataViewRowState.ModifiedCurrent | DataViewRowState.Deleted : DataViewRowState.CurrentRows);
+            using (var connection = new SqlConnection(Organ.GetConnectionStr()))
+            {
+                connection.Open();
+                var transaction = connection.BeginTransaction();
+                foreach (var command in new[] { adapter.InsertCommand, adapter.UpdateCommand, adapter.DeleteCommand }.Where(c => c != null))
+                {
+                    command.Connection = connection;
+                    command.Transaction = transaction;
+                }
+                adapter.AcceptChangesDuringUpdate = false;
+                adapter.Update(rows);
+                transaction.Commit();
+            }
+            foreach (var row in rows)
+                row.AcceptChanges();
         }
     }
 }

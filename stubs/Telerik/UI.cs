@@ -38,7 +38,16 @@ namespace Telerik.WinControls.UI
     public class RadLabelElement : LightVisualElement { }
     public class CommandBarSeparator : RadItem { }
     public class RadPanel : RadControl { }
-    public class RadScrollablePanelContainer : Panel { }
+    public class RadScrollablePanelContainer : Panel
+    {
+        /// <summary>Mono measures the scroll range from where the docked controls last stood, which lags behind a group that collapses and expands; it reaches at least their heights.</summary>
+        protected override void OnLayout(LayoutEventArgs levent)
+        {
+            if (AutoScroll)
+                AutoScrollMinSize = new Size(0, Controls.Cast<Control>().Where(c => c.Visible).Sum(c => c.Height));
+            base.OnLayout(levent);
+        }
+    }
 
     internal static class Draw
     {
