@@ -78,6 +78,14 @@ namespace Start.Tests
             });
         }
 
+        /// <summary>Clicks the menu item and returns the tab it opened.</summary>
+        private static Telerik.WinControls.UI.Docking.HostWindow OpenTab(frmMain main, string name)
+        {
+            Item(main, name).PerformClick();
+            Pump();
+            return (Telerik.WinControls.UI.Docking.HostWindow)Field<Telerik.WinControls.UI.Docking.RadDock>(main, "radDock1").ActiveWindow;
+        }
+
         private static string Label(frmMain main, string name)
         {
             return Field<Label>(main, name).Text;
@@ -89,14 +97,11 @@ namespace Start.Tests
             Ui.Run(() =>
             {
                 var main = Open();
-                Item(main, "مرتب سازی شماره فاکتور").PerformClick();
-                Pump();
-                var dock = Field<Telerik.WinControls.UI.Docking.RadDock>(main, "radDock1");
-                var tab = (Telerik.WinControls.UI.Docking.HostWindow)dock.ActiveWindow;
+                var tab = OpenTab(main, "مرتب سازی شماره فاکتور");
                 Assert.Equal(4, Ui.Find<Components.vshComboBoxPro>(tab.Content, "cmxFactorType").Items.Count);
                 tab.Close();
                 Pump();
-                Assert.Null(dock.ActiveWindow);
+                Assert.Null(Field<Telerik.WinControls.UI.Docking.RadDock>(main, "radDock1").ActiveWindow);
                 Assert.True(tab.Content.IsDisposed);
                 Registery.UserRecord[Registery.UR.xInDockWindow] = "0";
                 Assert.Equal(new[] { "فهرست اسناد ناقص" }, Ui.Answering(() => Item(main, "فهرست اسناد ناقص").PerformClick(), DialogResult.Cancel));
@@ -109,10 +114,7 @@ namespace Start.Tests
             Ui.Run(() =>
             {
                 var main = Open();
-                Item(main, "مرتب سازی شماره فاکتور").PerformClick();
-                Pump();
-                var dock = Field<Telerik.WinControls.UI.Docking.RadDock>(main, "radDock1");
-                var focused = ((Form)((Telerik.WinControls.UI.Docking.HostWindow)dock.ActiveWindow).Content).ActiveControl;
+                var focused = ((Form)OpenTab(main, "مرتب سازی شماره فاکتور").Content).ActiveControl;
                 var key = Message.Create(focused.Handle, 0x100, (IntPtr)Keys.F3, IntPtr.Zero);
                 Assert.Equal(new[] { "فهرست کالاها" }, Ui.Answering(() => focused.PreProcessMessage(ref key), DialogResult.Cancel));
             });
@@ -126,9 +128,7 @@ namespace Start.Tests
                 var main = Open();
                 main.WindowState = FormWindowState.Normal;
                 main.Size = new System.Drawing.Size(700, 500);
-                Item(main, "علاقه‌مندی‌ها").PerformClick();
-                Pump();
-                var form = ((Telerik.WinControls.UI.Docking.HostWindow)Field<Telerik.WinControls.UI.Docking.RadDock>(main, "radDock1").ActiveWindow).Content;
+                var form = OpenTab(main, "علاقه‌مندی‌ها").Content;
                 var grid = Ui.Find<DataGridView>(form, "dgvFavorite");
                 Assert.InRange(grid.Right, 0, form.ClientSize.Width);
                 Assert.InRange(Ui.Find<Button>(form, "btnOk").Bottom, grid.Bottom, form.ClientSize.Height);
