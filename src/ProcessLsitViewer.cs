@@ -67,8 +67,8 @@ namespace Start
         }
 
         /// <summary>
-        /// Downstream panels close first, each removing its own row, and the 210 matches the height
-        /// added when the panel was opened.
+        /// Downstream panels close first, each removing its own row and disposing itself, and the 210
+        /// matches the height added when the panel was opened.
         /// </summary>
         public void ClosePLV()
         {
@@ -77,6 +77,7 @@ namespace Start
             MainTablePanel.Controls.Remove(this);
             MainTablePanel.RowCount--;
             MainTablePanel.Height -= 210;
+            Dispose();
         }
         void CreateButtons(CollapsiblePanel cp, dsProcessReport.spProcessLinked_SelectDataTable dt)
         {

@@ -89,6 +89,8 @@ namespace Start
             Util.xUserEndDate = tbDate2.Date;
             base.Navigator = vshNavigator1;
 
+            // The organ of an earlier Show is replaced, so the table is held once.
+            pdats.RemoveAll(o => o.Table == dsArticleListNotValid.spArticleListNotValid);
             pdats.AddRange
             (
                 new Lib.Datum.Organ[]{new Lib.Datum.Organ(this.dsArticleListNotValid, "spArticleListNotValid", 

@@ -147,11 +147,12 @@ namespace Start
             ClearDetails(sender, e);
             Util.xUserStartDate = tbDate1.Date;
             Util.xUserEndDate = tbDate2.Date;
-            frmBase.FillAnyWhere(() => { this.spFactorEnumeration_AutoTableAdapter.Fill(this.dsFactorEnumeration.spFactorEnumeration_Auto, Util.xCurPeriod_,tbDate1.Date,tbDate2.Date,int.Parse(Util.ComboNotZero(cmxFactorType))); });
+            // The range and type of the last Show, so the auto result holds only the listed rows.
+            frmBase.FillAnyWhere(() => { this.spFactorEnumeration_AutoTableAdapter.Fill(this.dsFactorEnumeration.spFactorEnumeration_Auto, Util.xCurPeriod_,_Date1,_Date2,_FcatorType); });
             foreach(dsFactorEnumeration.spFactorEnumeration_AutoRow dr in this.dsFactorEnumeration.spFactorEnumeration_Auto)
             {
-               // Every xFactor_ from the auto result must be in the listed rows, or First()
-               // throws. Setting xNewNo marks the row Modified, so the next save writes it.
+               // Every xFactor_ from the auto result is one of the listed rows, so First() finds
+               // it. Setting xNewNo marks the row Modified, so the next save writes it.
                this.dsFactorEnumeration.spFactorEnumeration_Select.Where(x => x.x_ == dr.xFactor_).First().xNewNo = dr.xNewNo;
             }
             // The rows were changed directly, so the grid has to be told to refresh.
@@ -184,7 +185,8 @@ namespace Start
             DataTier.GetTableDataWithoutError(" IF  EXISTS (SELECT * FROM sys.indexes WHERE object_id = OBJECT_ID(N'[dbo].[tFactor]') AND name = N'IX_tFactor')\r\n                    ALTER TABLE [dbo].[tFactor] DROP CONSTRAINT [IX_tFactor]", Datum.Organ.ConnectionStr, 300);
             DataTier.GetTableDataWithoutError(" IF  EXISTS (SELECT * FROM sys.indexes WHERE object_id = OBJECT_ID(N'[dbo].[tFactor]') AND name = N'IX_tFactor')\r\n                        DROP INDEX [IX_tFactor]  ON [dbo].[tFactor];  ", Datum.Organ.ConnectionStr, 300);
             // Exceptions from the update loop are caught here, so the index rebuild below still
-            // runs.
+            // runs, and told after it.
+            Exception error = null;
             try
             {
                 // Only rows with a changed xNewNo are sent. The range and type come from the last
@@ -195,12 +197,19 @@ namespace Start
                 }
                
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                error = ex;
             }
             // The rebuild fails if the saved numbers leave duplicate keys in (xNo, xPeriod_,
-            // xFactorType_).
+            // xFactorType_). The index is then looked up, and a failure keeps the changes for
+            // another save.
             DataTier.GetTableDataWithoutError(" \r\n\t            CREATE UNIQUE NONCLUSTERED INDEX[IX_tFactor] ON[dbo].[tFactor]\r\n                (\r\n\t                [xNo] ASC,\r\n\t                [xPeriod_] ASC,\r\n\t                [xFactorType_] ASC\r\n                )WITH (PAD_INDEX  = OFF, STATISTICS_NORECOMPUTE  = OFF, SORT_IN_TEMPDB = OFF, IGNORE_DUP_KEY = OFF, ONLINE = OFF, ALLOW_ROW_LOCKS  = ON, ALLOW_PAGE_LOCKS  = ON) ON [PRIMARY]\r\n            ", Datum.Organ.ConnectionStr, 300);
+            if (error != null || DataTier.GetTableDataWithoutError(" SELECT * FROM sys.indexes WHERE object_id = OBJECT_ID(N'[dbo].[tFactor]') AND name = N'IX_tFactor'", Datum.Organ.ConnectionStr, 300).Rows.Count == 0)
+            {
+                Error.Handle(error == null ? "شماره فاکتور تکراری است. شماره‌ها را اصلاح و دوباره ذخیره کنید." : "", error);
+                return false;
+            }
             bool result = base.UpdateAction();
             return result;
         }

@@ -270,7 +270,7 @@ namespace Start
                     bsPrices.AddNew();
                     bsPrices.EndEdit();
                 }
-                bgPrices.RunWorkerAsync();
+                if (!bgPrices.IsBusy) bgPrices.RunWorkerAsync();
                 trReadPrices.Start();
             }
             if (!bgNotify.IsBusy) bgNotify.RunWorkerAsync();
@@ -343,7 +343,7 @@ namespace Start
                 {
                     // Controls docked Top stack from the last added downward. The group added last
                     // therefore sits on top, and its last button is the topmost one.
-                    if (radCollapsiblePanel1.PanelContainer.Controls.Cast<CollapsiblePanel>().Last().PanelContainer.Controls.Cast<vshRadButton>().Any())
+                    if (radCollapsiblePanel1.PanelContainer.Controls.Cast<CollapsiblePanel>().LastOrDefault()?.PanelContainer.Controls.Cast<vshRadButton>().Any() == true)
                         radCollapsiblePanel1.PanelContainer.Controls.Cast<CollapsiblePanel>().Last().PanelContainer.Controls.Cast<vshRadButton>().Last().Select();
                 }
             }
@@ -474,7 +474,7 @@ namespace Start
                 foreach (var chRow in dsMain._Favorite.Where(x => x.xParent_ == row.x_).OrderBy(x => x.xRow))
                 {
                     if (chRow.xAction_ == 240)
-                        return;
+                        continue;
 
                     ModernLiveTileElement st = new ModernLiveTileElement();
                     st.Tag = chRow.xAction_;
@@ -609,7 +609,7 @@ namespace Start
                 else
                     radDock1.BringToFront();
 
-                if (radCollapsiblePanel1.PanelContainer.Controls.Cast<CollapsiblePanel>().Last().PanelContainer.Controls.Cast<vshRadButton>().Any())
+                if (radCollapsiblePanel1.PanelContainer.Controls.Cast<CollapsiblePanel>().LastOrDefault()?.PanelContainer.Controls.Cast<vshRadButton>().Any() == true)
                     radCollapsiblePanel1.PanelContainer.Controls.Cast<CollapsiblePanel>().Last().PanelContainer.Controls.Cast<vshRadButton>().Last().Select();
 
             }
@@ -624,7 +624,7 @@ namespace Start
 
 
             }
-            SetBackGround(Util.SkinsPth + Registery.UserRecord[Registery.UR.xBackgroundPicture]);
+            SetBackGround(System.IO.Path.Combine(Util.SkinsPth, Registery.UserRecord[Registery.UR.xBackgroundPicture]));
         }
         private void PrepareMenu()
         {
@@ -806,7 +806,9 @@ namespace Start
                             y.Checked = Registery.UserRecord[Registery.UR.xShowAssistant] == "1";
                             if (y.Checked)
                             {
-                                frmAssis = new frmAssistant();
+                                // A rebuilt menu keeps the assistant that is already open.
+                                if (frmAssis == null || frmAssis.IsDisposed)
+                                    frmAssis = new frmAssistant();
                                 frmAssis.Show();
                                 frmAssis.SetContent(this);
                             }
@@ -1034,8 +1036,9 @@ namespace Start
                     d.InitialDirectory = Util.AppPath + @"\Skins";
                     if (d.ShowDialog() == DialogResult.Cancel) return;
                     System.IO.FileInfo info = new System.IO.FileInfo(d.FileName);
-                    Registery.UserRecord[Registery.UR.xBackgroundPicture] = info.Name;
-                    SetBackGround(Util.SkinsPth + Registery.UserRecord[Registery.UR.xBackgroundPicture]);
+                    // A picture outside the skins folder is kept with its whole path.
+                    Registery.UserRecord[Registery.UR.xBackgroundPicture] = info.DirectoryName + System.IO.Path.DirectorySeparatorChar == Util.SkinsPth ? info.Name : info.FullName;
+                    SetBackGround(System.IO.Path.Combine(Util.SkinsPth, Registery.UserRecord[Registery.UR.xBackgroundPicture]));
                     break;
                 case "UpdateAmount":
                     // While the closed-period setting is "1", recalculation is refused in a closed
@@ -1085,8 +1088,9 @@ namespace Start
                         System.Diagnostics.Process.GetCurrentProcess().Kill();
 
                     }
-                    catch (Exception)
+                    catch (Exception ex)
                     {
+                        Lib.Error.Handle("", ex);
                     }
                     break;
                 case "frmMatterList":
@@ -1148,12 +1152,15 @@ namespace Start
                 // The panorama background is set on the image primitive at child 0, child 1 of the
                 // panorama.
                 var o = (radPanorama1.GetChildAt(0).GetChildAt(1) as Telerik.WinControls.Primitives.ImagePrimitive);
+                // The picture it replaces is let go, so its file is no longer held.
+                o.Image?.Dispose();
                 o.Image = scaledImage;
                 o.ImageScaling = Telerik.WinControls.Enumerations.ImageScaling.SizeToFit;
 
             }
             else
             {
+                panel2.BackgroundImage?.Dispose();
                 panel2.BackgroundImage = scaledImage;
             }
 
@@ -1178,7 +1185,7 @@ namespace Start
             if (radCollapsiblePanel1.Visible && radDock1.ActiveWindow == null)
                 if (radCollapsiblePanel1.PanelContainer.Controls.Cast<CollapsiblePanel>().Any(x => x.CurControl != null))
                     radCollapsiblePanel1.PanelContainer.Controls.Cast<CollapsiblePanel>().First(x => x.CurControl != null).CurControl.Select();
-                else if (radCollapsiblePanel1.PanelContainer.Controls.Cast<CollapsiblePanel>().Last().PanelContainer.Controls.Cast<vshRadButton>().Any())
+                else if (radCollapsiblePanel1.PanelContainer.Controls.Cast<CollapsiblePanel>().LastOrDefault()?.PanelContainer.Controls.Cast<vshRadButton>().Any() == true)
                     radCollapsiblePanel1.PanelContainer.Controls.Cast<CollapsiblePanel>().Last().PanelContainer.Controls.Cast<vshRadButton>().Last().Select();
 
             if (sender is frmFavorite)
@@ -1343,6 +1350,10 @@ namespace Start
                 }
                 catch (Exception)
                 {
+                    // As with an empty backup path on the server: the user is told, and closing is cancelled.
+                    MsgLib.Alarm("خطا در ایجاد فایل پشتیبان. فایل پشتیبان ایجاد نشد.");
+                    e.Cancel = true;
+                    return;
                 }
             }
             else if (showMessage == DialogResult.Cancel)
@@ -1550,8 +1561,9 @@ namespace Start
             var t = DateTime.Now;
             var s = CalendarLib.GetFullDateFarsi(t);
             var h = " " + t.ToString("HH:mm");
-            var extend = t.Hour > 12 ? " بعد از ظهر" : " صبح";
-            lblToday.Text = s + h + extend;
+            var extend = t.Hour >= 12 ? " بعد از ظهر" : " صبح";
+            // The clock's worker calls this too, so the label is set on the window's thread.
+            Invoke(new Action(() => lblToday.Text = s + h + extend));
             try
             {
                 PersianCalendar pc = new PersianCalendar();
@@ -1581,7 +1593,7 @@ namespace Start
             tableLayoutPanel1.ColumnStyles[1] = new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 100F);
             panel3.Visible = true;
             if (radDock1.ActiveWindow == null)
-                (((radCollapsiblePanel1.PanelContainer.Controls.Cast<CollapsiblePanel>().Last()).PanelContainer.Controls.Cast<Control>().Where(x => x is vshRadButton).Last())).Select();
+                (((radCollapsiblePanel1.PanelContainer.Controls.Cast<CollapsiblePanel>().LastOrDefault())?.PanelContainer.Controls.Cast<Control>().Where(x => x is vshRadButton).LastOrDefault()))?.Select();
             else if (radDock1.ActiveWindow is HostWindow)
                 (((radDock1.ActiveWindow as HostWindow).Content as Lib.frmBase)).FocusToFirstControl();
 

@@ -26,11 +26,11 @@ namespace Start
             Navigator = vshNavigator1;
             Navigator.pdats = this.pdats;
 
-            // The count column stays only when this setting is exactly "1". Any other value
-            // removes it, and the price column below follows the same rule.
-            if (Registery.SystemRecord[Registery.SR.NoCountForMatter] != "1")
+            // The count column is removed when this setting is "1" (no count for goods). Any other
+            // value keeps it, and the price column below follows the same rule.
+            if (Registery.SystemRecord[Registery.SR.NoCountForMatter] == "1")
                 dataGridView1.Columns.Remove(this.xCountRemainDataGridViewTextBoxColumn);
-            if (Registery.SystemRecord[Registery.SR.NoPriceForMatter] != "1")
+            if (Registery.SystemRecord[Registery.SR.NoPriceForMatter] == "1")
                 dataGridView1.Columns.Remove(this.xPriceRemainDataGridViewTextBoxColumn);
             GUI.SetAmountColumn(this.xAmountRemainDataGridViewTextBoxColumn, true, "مانده مقداری", GUI.W050);
             GUI.SetAmountColumn(this.xCountRemainDataGridViewTextBoxColumn, true, "مانده تعدادی", GUI.SZ(5, true));

@@ -58,7 +58,7 @@ namespace Start
             spMatterRegPriceTableAdapter.Fill(
             dsRegMatterPrice1.spMatterRegPrice,
   (int?)cmxMatterHeader.SelectedValue,
-  chbSelectMatter.Checked ? (int?)cmxMatter.SelectedValue : -2,
+  chbSelectMatter.Checked ? cmxMatter.SelectedValue as int? : -2,
   (int?)cmxPrice.SelectedValue,
   (float?)nuAmountRate.Value,
  cmxKind.SelectedIndex==3?false: chbRound.Checked,

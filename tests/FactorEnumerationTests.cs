@@ -52,6 +52,8 @@ namespace Start.Tests
                 Assert.True(save.Enabled);
                 Assert.False(grid.ReadOnly);
 
+                // A range changed after Show numbers the listed rows still.
+                Ui.Find<vshDateTextbox>(form, "tbDate2").Date = "1403/08/31";
                 Ui.Answering(() => Ui.Click(Ui.Find<Button>(form, "btnEnumerate")), DialogResult.Yes);
                 Assert.Equal(new object[] { 11, 12, 13, 14 }, grid.Rows.Cast<DataGridViewRow>().Select(r => ((DataRowView)r.DataBoundItem)["xNewNo"]));
                 Assert.Equal("در ترتیب شماره‌گذاری فاکتور اشکالی مشاهده نشد.", Ui.Answering(() => Ui.Click(Ui.Find<Button>(form, "btnCheckNo"))).Single());
@@ -62,6 +64,35 @@ namespace Start.Tests
 
             Assert.Equal("11,12,13,14,16", Db.Scalar("select string_agg(xNo::text, ',' order by x_) from dbo.tFactor where x_ in (@p0, @p1, @p2, @p3, @p4)", a, b, c, d, later));
             Assert.Equal(13, Db.Scalar("select xNo from dbo.tFactor where x_ = @p0", purchase));
+            Assert.Equal(true, Db.Scalar("select indisunique from pg_index where indexrelid = 'dbo.ix_tfactor'::regclass"));
+        }
+
+        [Fact]
+        public void ASaveThatFailsOrLeavesADuplicateNumberIsToldAndKeepsTheChangesForTheNextSave()
+        {
+            int a = Db.Factor(79, 2, 21, "1403/07/01"), b = Db.Factor(79, 2, 22, "1403/07/02");
+
+            Ui.Run(() =>
+            {
+                var form = Open(79, 2, "1403/07/01", "1403/07/31");
+                var rows = Ui.Find<vshDataGridView>(form, "dgvRequest").Rows.Cast<DataGridViewRow>().Select(r => ((DataRowView)r.DataBoundItem).Row).ToArray();
+                var save = NavigatorButton(form, "ذخیره");
+                NavigatorButton(form, "ویرایش").PerformClick();
+                // A number typed and cleared again, then one that another invoice keeps.
+                rows[0]["xNewNo"] = 30;
+                rows[0]["xNewNo"] = System.DBNull.Value;
+                rows[1]["xNewNo"] = 23;
+                Assert.Equal(2, Ui.Answering(() => save.PerformClick(), DialogResult.Yes).Count);
+                Assert.True(save.Enabled);
+                rows[0]["xNewNo"] = 23;
+                Assert.Equal("شماره فاکتور تکراری است. شماره‌ها را اصلاح و دوباره ذخیره کنید.", Ui.Answering(() => save.PerformClick(), DialogResult.Yes).Last());
+                Assert.True(save.Enabled);
+                rows[0]["xNewNo"] = 24;
+                Assert.Single(Ui.Answering(() => save.PerformClick(), DialogResult.Yes));
+                Assert.False(save.Enabled);
+            });
+
+            Assert.Equal("24,23", Db.Scalar("select string_agg(xNo::text, ',' order by x_) from dbo.tFactor where x_ in (@p0, @p1)", a, b));
             Assert.Equal(true, Db.Scalar("select indisunique from pg_index where indexrelid = 'dbo.ix_tfactor'::regclass"));
         }
 

@@ -325,7 +325,9 @@ namespace Start.Tests
         [Fact]
         public void ChangeUserReloadsTheWindowForTheNewUser()
         {
-            Db.Scalar("insert into dbo.tUser (xUserName, xPassword, xFullName, xRole, xPeriod_) values ('clerk2', 'c2', 'حسابدار', 'کارمند', 1) returning x_");
+            int clerk = (int)Db.Scalar("insert into dbo.tUser (xUserName, xPassword, xFullName, xRole, xPeriod_) values ('clerk2', 'c2', 'حسابدار', 'کارمند', 1) returning x_");
+            // The side panel, with no favourites.
+            Db.Scalar("insert into dbo._registry (xKind, xOwner, xRegister_name, xValue) values ('UR', @p0, 'xFavoriteVisible', '1') returning x_", clerk.ToString());
             Ui.Run(() =>
             {
                 var main = Open();
@@ -334,6 +336,10 @@ namespace Start.Tests
                 Assert.True(main.Visible);
                 Assert.Equal("کاربر جاری: حسابدار ، کارمند", Field<Telerik.WinControls.UI.RadLabelElement>(main, "lblCurUser").Text);
                 Assert.False(Item(main, "فهرست اسناد ناقص").Available);
+                var side = Field<Telerik.WinControls.UI.RadCollapsiblePanel>(main, "radCollapsiblePanel1");
+                Assert.Empty(side.PanelContainer.Controls);
+                side.IsExpanded = false;
+                side.IsExpanded = true;
             });
         }
 
@@ -362,6 +368,8 @@ namespace Start.Tests
         public void ClosingAsksForABackupAndCancelKeepsTheWindowWithItsTilePlacesSaved()
         {
             Db.Scalar("update dbo.tFavorite set xRowIndex = 0 where x_ = 12");
+            // A tile of action 240 comes first in its group, and is left out.
+            Db.Scalar("insert into dbo.tFavorite (xUser_, xParent_, xRow, xName, xAction_) values (1, 1, 0, 'کاشی', 240) returning x_");
             Ui.Run(() =>
             {
                 var main = Open();

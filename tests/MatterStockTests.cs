@@ -65,7 +65,7 @@ namespace Start.Tests
             Db.FactorLine(sale, item, c, 2, 1500);
             Line(82, 1, 1, "1404/01/05", item, a, 50, 1000);
             Db.Scalar("update dbo.tFactorDetails set xCount = xAmount * 2 where xMatter_ = @p0", item);
-            Registery.SystemRecord[Registery.SR.NoCountForMatter] = Registery.SystemRecord[Registery.SR.NoPriceForMatter] = "1";
+            Registery.SystemRecord[Registery.SR.NoCountForMatter] = Registery.SystemRecord[Registery.SR.NoPriceForMatter] = "0";
             Util.xCurPeriod_ = 81;
             object[] listed = null;
             object[][] stock = null;
@@ -154,11 +154,11 @@ namespace Start.Tests
         }
 
         [Fact]
-        public void TheCountAndValueColumnsStayOnlyWhenTheirSettingIsOne()
+        public void TheCountAndValueColumnsGoOnlyWhenTheirNoSettingIsOne()
         {
             Registery.SystemRecord[Registery.SR.NoCountForMatter] = "1";
             Registery.SystemRecord[Registery.SR.NoPriceForMatter] = "0";
-            Ui.Run(() => Assert.Equal(new[] { "xDepot_Name", "xMatterName", "xCondition", "xCountRemain", "xAmountRemain" },
+            Ui.Run(() => Assert.Equal(new[] { "xDepot_Name", "xMatterName", "xCondition", "xAmountRemain", "xPriceRemain" },
                 Ui.Find<vshDataGridView>(new frmMatterRemainInDepot(1, ""), "dataGridView1").Columns.Cast<DataGridViewColumn>().Select(c => c.DataPropertyName)));
         }
     }
