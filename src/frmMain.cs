@@ -322,8 +322,7 @@ namespace Start
                             //فاکتورهایی که باید باید نهایی شوند
                             if (Registery.UserRecord[Registery.UR.xNotificationOfFinallyInvoice] == "1")
                             {
-                                Form frm = ShowForms.GetForm(Info.CurrentProgram == Info.Programs.pgGolden ? "frmGoldenCodeList" : "frmCodeList", new object[] { true });
-                                frm.ShowDialog();
+                                ShowForms.GetForm(Info.CurrentProgram == Info.Programs.pgGolden ? "frmGoldenCodeList" : "frmCodeList", new object[] { true }).ShowDialog();
                             }
 
                             if (Registery.UserRecord[Registery.UR.xNotificationOfVoucherDraft] == "1")// نهایی لیست سند های
@@ -379,7 +378,7 @@ namespace Start
                 var HtmlString = StartLib.WebPricesHtmlString();
 
 
-                var DataPairs = Result.Split(',').ToArray();
+                var DataPairs = Result.Split(',');
 
                 // The dataset is written on the UI thread, because the parsing above runs on the
                 // background worker.
@@ -664,7 +663,7 @@ namespace Start
                 if (Counter < 10)
                     b.Text = $"{Counter}_{row.xMenuName}";
                 else
-                    b.Text = $"{char.ConvertFromUtf32(Counter).ToString().ToLower()}_{row.xMenuName}";
+                    b.Text = $"{char.ConvertFromUtf32(Counter).ToLower()}_{row.xMenuName}";
                 Counter += 1;
                 menuStrip1.Items.Add(b);
                 pm(row.x_, b);
@@ -705,7 +704,6 @@ namespace Start
         private void pm(int xParent_, ToolStripMenuItem parent)
         {
             int Counter = 1;
-            var Count = dsMain._Menu.Count(x => x["xParent_"].ToString() == xParent_.ToString()) - 1;
             foreach (var dr in dsMain._Menu.Where(x => x["xParent_"].ToString() == xParent_.ToString()).OrderBy(x => x.xRow))
             {
                 if (dr.xMenuName == "-")
@@ -748,7 +746,7 @@ namespace Start
                     y.Text = $"{Counter}_{dr.xMenuName}";
                 else
                 {
-                    var Symbol = char.ConvertFromUtf32(Counter).ToString();
+                    var Symbol = char.ConvertFromUtf32(Counter);
                     // This one code point in the sequence is shown as پ instead.
                     if (Symbol == "ة")
                         Symbol = "پ";
@@ -1049,7 +1047,7 @@ namespace Start
                         return;
                     }
                     if (Lib.Info.CurrentProgram == Info.Programs.pgGolden || Info.CurrentProgram == Info.Programs.pgPelralixEn)
-                        ShowForms.ShowFrmLoading((Delegate)new Action(() => { AccountingGold.DataTier.CalcFactorMatterBuyPrice(); AccountingGold.DataTier.CalcGoldenWageAvgPrice(); }), null, "در حال محاسبه قیمت تمام شده کالا");
+                        ShowForms.ShowFrmLoading(new Action(() => { AccountingGold.DataTier.CalcFactorMatterBuyPrice(); AccountingGold.DataTier.CalcGoldenWageAvgPrice(); }), null, "در حال محاسبه قیمت تمام شده کالا");
                     else
                         ShowForms.ShowFrmLoading(new Action(Accounting.DataTier.CalcCurPeriodFinishedPrice), null, "در حال محاسبه قیمت تمام شده کالا");
                     break;
@@ -1121,7 +1119,7 @@ namespace Start
                     try
                     {
                         var AnyDesk = new System.Diagnostics.ProcessStartInfo(Lib.Util.AppPath + @"\AddOn\AnyDesk.exe");
-                        var S = System.Diagnostics.Process.Start(AnyDesk);
+                        System.Diagnostics.Process.Start(AnyDesk);
                     }
                     catch (Exception)
                     { }

@@ -87,8 +87,8 @@ namespace Lib
             var period = DataTier.GetTableData("dbo.spPeriod_Select", new SqlParameter("@xPeriod_", xPeriod_)).Rows.Cast<DataRow>().FirstOrDefault();
             if (period == null)
                 return;
-            Util.xCurPeriodStartDate = Util.xUserStartDate = ((string)period["xStartDate"]);
-            Util.xCurPeriodEndDate = Util.xUserEndDate = ((string)period["xEndDate"]);
+            Util.xCurPeriodStartDate = Util.xUserStartDate = (string)period["xStartDate"];
+            Util.xCurPeriodEndDate = Util.xUserEndDate = (string)period["xEndDate"];
             Util.xIsClosedPeriod = (bool)period["xIsClosed"];
             Registery.UserRecord[Registery.UR.xPeriodName] = (string)period["xPeriodName"];
         }
