@@ -19,11 +19,11 @@ namespace Start.Tests
             timer.Tick += (s, e) =>
             {
                 var next = answered.Count < answers.Length ? answers[answered.Count] : ("", null);
-                var dialog = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Modal && !answered.Contains(f) && (f.Name == next.Item1 || f.Text == next.Item1));
+                var dialog = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Modal && !answered.Contains(f) && (f.Name == next.dialog || f.Text == next.dialog));
                 if (dialog == null)
                     return;
                 answered.Add(dialog);
-                next.Item2(dialog);
+                next.answer(dialog);
             };
             timer.Start();
             try { action(); }

@@ -39,9 +39,9 @@ namespace Start.Tests
         private static string Status(DateTime? read, out string message)
         {
             Registery.SystemRecord[Registery.SR.قیمت_وب_سرویس_قدیری] = read == null ? "" : "\"Gold18\"$\"1\",\"TimeRead\"$\"" + read.Value.ToString("s") + "\"";
-            string status = "", text = "";
-            Regedit.GetConnectionStatus(ref status, ref text);
-            message = text;
+            string status = "";
+            message = "";
+            Regedit.GetConnectionStatus(ref status, ref message);
             return status;
         }
 

@@ -31,21 +31,21 @@ namespace Accounting
             return Login.dtCanUser.Any(x => x.xAction_Name == formName && x.xAllowed);
         }
 
-        /// <summary>With flag set, hides the menu's actions (items whose Tag is the action) that the user may not use.</summary>
-        public static void SetMenuPermission(MenuStrip menu, bool flag)
+        /// <summary>With hideForbidden set, hides the menu's actions (items whose Tag is the action) that the user may not use.</summary>
+        public static void SetMenuPermission(MenuStrip menu, bool hideForbidden)
         {
             foreach (ToolStripMenuItem group in menu.Items.OfType<ToolStripMenuItem>())
-                SetMenuPermission(group, flag);
+                SetMenuPermission(group, hideForbidden);
         }
 
-        private static void SetMenuPermission(ToolStripMenuItem parent, bool flag)
+        private static void SetMenuPermission(ToolStripMenuItem parent, bool hideForbidden)
         {
             foreach (ToolStripMenuItem item in parent.DropDownItems.OfType<ToolStripMenuItem>())
             {
                 if (item.HasDropDownItems)
-                    SetMenuPermission(item, flag);
+                    SetMenuPermission(item, hideForbidden);
                 else if (item.Tag is int && (int)item.Tag > 0)
-                    item.Visible = !flag || GetPermission((int)item.Tag);
+                    item.Visible = !hideForbidden || GetPermission((int)item.Tag);
             }
         }
     }

@@ -23,11 +23,11 @@ namespace Lib
             internal Func<bool> IsEnabled { get; private set; }
         }
 
-        /// <summary>Lists the form's commands (none when flag is false), enabled as their conditions hold now, as the form's context menu.</summary>
-        public void SetItemMenu(Form form, bool flag)
+        /// <summary>Lists the form's commands (none when withItems is false), enabled as their conditions hold now, as the form's context menu.</summary>
+        public void SetItemMenu(Form form, bool withItems)
         {
             Items.Clear();
-            if (flag)
+            if (withItems)
                 foreach (var item in ((frmBase)form).PrivateShortcuts)
                     Items.Add(new ToolStripMenuItem(item.Text, null, item.OnClick)
                     {

@@ -17,7 +17,7 @@ static class PriceService
 {
     static void Main(string[] args)
     {
-        var prices = args.Length > 1 ? args[1] : Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "..", "prices.json");
+        var pricesFile = args.Length > 1 ? args[1] : Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "..", "prices.json");
         var listener = new TcpListener(IPAddress.Loopback, args.Length > 0 ? int.Parse(args[0]) : 0);
         listener.Start();
         Console.WriteLine("listening on " + ((IPEndPoint)listener.LocalEndpoint).Port);
@@ -33,7 +33,7 @@ static class PriceService
                 string body;
                 try
                 {
-                    body = request[0] == "GET" && path == "/Pr/Get/Lantevio/lantevio_1401" ? Prices(prices) : "{\"Error\":\"not found\"}";
+                    body = request[0] == "GET" && path == "/Pr/Get/Lantevio/lantevio_1401" ? Prices(pricesFile) : "{\"Error\":\"not found\"}";
                 }
                 catch (Exception e)
                 {
