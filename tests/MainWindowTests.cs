@@ -353,9 +353,9 @@ namespace Start.Tests
                 var keyboard = typeof(Control).Assembly.GetType("System.Windows.Forms.XplatUI").GetField("driver", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
                 keyboard = keyboard.GetType().GetField("Keyboard", BindingFlags.NonPublic | BindingFlags.Static | BindingFlags.Instance).GetValue(keyboard);
                 var keys = (byte[])keyboard.GetType().GetField("key_state_table", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(keyboard);
-                keys[0x10] = keys[0x11] = keys[0x12] = 0x80;
+                keys[(int)Keys.ShiftKey] = keys[(int)Keys.ControlKey] = keys[(int)Keys.Menu] = 0x80;
                 try { typeof(frmMain).GetMethod("OnKeyDown", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(main, new object[] { new KeyEventArgs(Keys.V | Keys.Control | Keys.Shift | Keys.Alt) }); }
-                finally { keys[0x10] = keys[0x11] = keys[0x12] = 0; }
+                finally { keys[(int)Keys.ShiftKey] = keys[(int)Keys.ControlKey] = keys[(int)Keys.Menu] = 0; }
                 Assert.Equal(AssemblyInf.AssemblyVersion, Db.Scalar("select xValue from dbo._registry where xRegister_name = 'xDBVersion'"));
                 Login.SignIn("admin", "admin");
                 ShareVar.ReloadfrmMain();

@@ -56,13 +56,13 @@ namespace Start.Tests
         {
             int kind = (int)Db.Scalar("insert into dbo.tPersonKind (xPersonKind_Name) values ('طرف چک') returning x_");
             int person = Db.Person(kind, 12201, "حسن رضایی");
-            Func<int, string, int, int> cheque = (type, due, state) => (int)Db.Scalar(
+            Func<frmCheque.ChequeType, string, int, int> cheque = (type, due, state) => (int)Db.Scalar(
                 "insert into dbo.tCheque (xType, xNo, xPerson_, xBank, xDueDate, xPrice, xState) values (@p0, 'ch' || @p1, @p2, 'ملی', @p1, 5000, @p3) returning x_",
-                type, due, person, state);
-            int overdue = cheque(1, "1301/08/01", 0), dueToday = cheque(1, "1301/08/10", 0);
-            cheque(1, "1301/08/11", 0);
-            cheque(1, "1301/08/02", 1);
-            int issued = cheque(2, "1301/08/05", 0);
+                (int)type, due, person, state);
+            int overdue = cheque(frmCheque.ChequeType.Received, "1301/08/01", 0), dueToday = cheque(frmCheque.ChequeType.Received, "1301/08/10", 0);
+            cheque(frmCheque.ChequeType.Received, "1301/08/11", 0);
+            cheque(frmCheque.ChequeType.Received, "1301/08/02", 1);
+            int issued = cheque(frmCheque.ChequeType.Issued, "1301/08/05", 0);
             Util.xCurDate = "1301/08/10";
 
             Ui.Run(() =>

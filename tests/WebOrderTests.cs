@@ -11,10 +11,10 @@ namespace Start.Tests
 {
     public class WebOrderTests
     {
-        private static int Order(string date, string customer, long sum, bool paid, int state = 1, int? factor = null)
+        private static int Order(string date, string customer, long sum, bool paid, frmOrderList.OrderStatus state = frmOrderList.OrderStatus.جدید, int? factor = null)
         {
             return (int)Db.Scalar("insert into dbo.tOrder (xDate, xCustomer, xSum, xIsPaid, xOrderState_, xFactor_) values (@p0, @p1, @p2, @p3, @p4, @p5) returning x_",
-                date, customer, sum, paid, state, (object)factor ?? System.DBNull.Value);
+                date, customer, sum, paid, (int)state, (object)factor ?? System.DBNull.Value);
         }
 
         private static int[] Listed(Form form)
@@ -34,7 +34,7 @@ namespace Start.Tests
         {
             var before = Lib.DataTier.GetTableData("dbo.spOrder_Count").Rows[0];
             int fresh = Order("1403/08/01", "رضایی", 1200000, false), paid = Order("1403/08/02", "کریمی", 500000, true);
-            int invoiced = Order("1403/07/30", "احمدی", 800000, false, 2, Db.Factor(58, 2, 1, "1403/07/30"));
+            int invoiced = Order("1403/07/30", "احمدی", 800000, false, frmOrderList.OrderStatus.فاکتور_شده, Db.Factor(58, 2, 1, "1403/07/30"));
 
             var after = Lib.DataTier.GetTableData("dbo.spOrder_Count").Rows[0];
             Assert.Equal((int)before["xNew"] + 2, (int)after["xNew"]);
@@ -81,7 +81,7 @@ namespace Start.Tests
 
             Assert.True(totalsShown);
             Assert.Equal(1L, Db.Scalar("select count(*) from dbo.tFactor where xPeriod_ = 59 and xNo = 8 and xFactorType_ = 2 and xDate = @p0 and xBankAccountPrice = 2500000", Util.xCurDate));
-            Assert.Equal(2, Db.Scalar("select xOrderState_ from dbo.tOrder where x_ = @p0 and xFactor_ is not null", order));
+            Assert.Equal((int)frmOrderList.OrderStatus.فاکتور_شده, Db.Scalar("select xOrderState_ from dbo.tOrder where x_ = @p0 and xFactor_ is not null", order));
         }
 
         [Fact]

@@ -27,7 +27,7 @@ namespace LorretroCalendar
             month = CalendarLib.Calendar.GetMonth(today);
             day = CalendarLib.Calendar.GetDayOfMonth(today);
             for (int i = 0; i < 7; i++)
-                dgvDays.Columns.Add(new DataGridViewTextBoxColumn { HeaderText = CalendarLib.WeekDayNames[(i + 6) % 7], Width = 75, SortMode = DataGridViewColumnSortMode.NotSortable });
+                dgvDays.Columns.Add(new DataGridViewTextBoxColumn { HeaderText = CalendarLib.WeekDayNames[(i + 6) % 7], Width = GUI.W075, SortMode = DataGridViewColumnSortMode.NotSortable });
             dgvDays.Rows.Add(6);
         }
 
