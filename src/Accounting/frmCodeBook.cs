@@ -14,7 +14,7 @@ namespace Accounting
 
         private readonly int xMatter_, xDepot_;
 
-        /// <summary>x_ is the item, text its name, xDepot_ the depot. The stock form gives the arguments between as null, -2, false and "", which narrow nothing here.</summary>
+        /// <summary>x_ is the item, text its name, xDepot_ the depot. The stock form gives the arguments between as null, -2, UseTmpCRD, false and "", which narrow nothing here.</summary>
         public frmCodeBook(FlowType flowType, int x_, string text, object owner, int xKey_, bool useTmpCRD, bool showAll, string filter, int xDepot_)
         {
             InitializeComponent();

@@ -36,7 +36,7 @@ namespace Lib
         /// <summary>Passed on to the ledgers that the form opens; no form sets it.</summary>
         public bool UseTmpCRD { get; protected set; }
 
-        /// <summary>Set by the designers; nothing in this build reads them.</summary>
+        /// <summary>Set by the designers; nothing reads them.</summary>
         public bool CheckSecurity { get; set; }
         public bool AllowSetStyle { get; set; }
 
